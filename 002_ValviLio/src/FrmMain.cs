@@ -268,6 +268,7 @@ namespace ValviLio
                 {
                     this.DialogResult = DialogResult.Cancel;
                     Application.Exit();
+                    return;
                 }
             this.Show();
             documentSpace1.ApplyLoginSettings(frmlogin.Permissions, frmlogin.UserLevel, this.KeyPresent, this.Version);

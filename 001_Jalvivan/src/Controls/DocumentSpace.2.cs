@@ -8,17 +8,11 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Data;
-using JalviVan.Interface;
 using JalviVan.Objects;
 using JalviVan.Printing;
-using DATReadWrite;
 using MRUSample;
-using printencodelib;
 using TwainLib;
 using DevComponents.DotNetBar;
-using SIDImaging;
-using JalviVan.Barcodes;
-using JalviVan.Magnetic_Encoding;
 
 namespace JalviVan.Controls
 {
@@ -324,14 +318,14 @@ namespace JalviVan.Controls
         private void CheckForUndoRedo()
         {
             if ((CurrentDocument.History.CanUndo) | (CurrentDocument.History_Document.CanUndo))  
-                this.Commands["Undo"].Enable();
+                History_HideShowUndo(true);
             else
-                this.Commands["Undo"].Disable();
+                History_HideShowUndo(false);
 
             if ((CurrentDocument.History.CanRedo) | (CurrentDocument.History_Document.CanRedo))
-                this.Commands["Redo"].Enable();
+                History_HideShowRedo(true);
             else
-                this.Commands["Redo"].Disable();
+                History_HideShowRedo(false);
         }
 
         private void DoOpenDocument()
@@ -413,9 +407,11 @@ namespace JalviVan.Controls
                     this.Commands["RefreshData"].Enable();
                     this.Commands["QueryEditor"].Enable();
                     this.btnRefreshData.Enabled = true;
+                    this.btnSheetPrinting.Enabled = true;
                 }
                 this.pageSetupToolStripMenuItem.Enabled = true;
                 this.mAPrint.Enabled = true;
+                this.btnPageSetup.Enabled = true;
 
                 if (enableDisableProperties == true)
                 {
@@ -448,6 +444,8 @@ namespace JalviVan.Controls
                 this.btnRefreshData.Enabled = true;
                 this.pageSetupToolStripMenuItem.Enabled = true;
                 this.mAPrint.Enabled = true;
+                this.btnPageSetup.Enabled = true;
+                this.btnSheetPrinting.Enabled = true;
 
                 if (enableDisableProperties == true)
                 {
@@ -847,6 +845,8 @@ namespace JalviVan.Controls
             this.showRulerToolStripMenuItem.Enabled = false;
             this.pageSetupToolStripMenuItem.Enabled = false;
             this.mAPrint.Enabled = false;
+            this.btnPageSetup.Enabled = false;
+            this.btnSheetPrinting.Enabled = false;
             this.showGridToolStripMenuItem.Enabled = false;
             this.toolStripMenuItem_Duplicate.Enabled=false;
 

@@ -15,12 +15,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using JalviVan.Common;
-using JalviVan.Controls.BarcodeWizard_Settings;
 using JalviVan.Core;
 using JalviVan.Data;
 using JalviVan.IO;
-using JalviVan.Magnetic_Encode;
 using JalviVan.Objects;
 using DevComponents.DotNetBar;
 using gTrackBar;
@@ -217,7 +214,7 @@ namespace JalviVan.Controls
                                 Objects.Editors.FrmTextEditor tmp = (Objects.Editors.FrmTextEditor)objectEditor;
                                 drawArea1_SetTextObjectAttribute(tmp.Font, tmp.Position);
                             }
-                            editor.Refresh();
+                            CurrentEditor.Refresh();
                         }
                     }
                 }
@@ -691,6 +688,8 @@ namespace JalviVan.Controls
                 tCombo_Filter.SelectedIndex = -1;
                 this.pageSetupToolStripMenuItem.Enabled = false;
                 this.mAPrint.Enabled = false;
+                this.btnPageSetup.Enabled = false;
+                this.btnSheetPrinting.Enabled = false;
 
                 EnableDisableAlignmentToolStrip(false);
                 EnableDisableTextFormatControls(false);
@@ -701,7 +700,7 @@ namespace JalviVan.Controls
 
 
                 this.showDataToolStripMenuItem.Checked = ReadSettingFromRegistery_Data();
-                ShowHideDataContainer(!showDataToolStripMenuItem.Checked);
+                ShowHideDataContainer(showDataToolStripMenuItem.Checked);
                 ShowHideStatusbar(statusBarToolStripMenuItem.Checked);
                 if (!String.IsNullOrEmpty(documentFileName))
                 {
@@ -942,7 +941,7 @@ namespace JalviVan.Controls
         {
             string tmp;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\ToolbarDefaults");
-            tmp = getKey.GetValue("TextJustificationAlign", false).ToString();
+            tmp = getKey.GetValue("TextJustificationAlign", 0).ToString();
             LoadSettingsForJustifyAlign(Convert.ToInt32(tmp));
             return tmp;
         }

@@ -7,22 +7,15 @@ using System.Collections.Generic;
 
 using JalviVan.Objects;
 using JalviVan.Data;
-using JalviVan.Barcode;
 using JalviVan.Tools;
-using JalviVan.GraphicsLibrary;
 using JalviVan.Interop;
-using JalviVan.Camera;
-using JalviVan.Capturing;
-using JalviVan.ConnectDatabase;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using SecuGen.FDxSDKPro.Windows;
 using Microsoft.Win32;
 using System.Management;
-using SmartCardLibrary;
 using MRUSample;
-using JalviVan.Drawing;
 using JalviVan.Printing;
 
 namespace JalviVan.Controls
@@ -219,9 +212,18 @@ namespace JalviVan.Controls
 
         }
 
+        /// <summary>
+        /// The ToolBox has set SelectedTool for a clicked tool button when this runs; both sides
+        /// get that tool, so flipping the card keeps the chosen tool. The other items of the strip
+        /// (mag encoding, mode switch) leave the tools as they are.
+        /// </summary>
         private void tTools_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            
+            if (e.ClickedItem.Tag is Tool)
+            {
+                this.editor.ActiveTool = this.tTools.SelectedTool;
+                this.backEditor.ActiveTool = this.tTools.SelectedTool;
+            }
         }
 
         private void tZoomIn_Click(object sender, EventArgs e)
@@ -571,6 +573,7 @@ namespace JalviVan.Controls
         }
         private void showGridToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.btnView_Grid.Checked = this.showGridToolStripMenuItem.Checked;
             this.SHowHideGridLines();
         }
         /// <summary>
@@ -688,6 +691,7 @@ namespace JalviVan.Controls
         /// </summary>
         private void showRulerToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.btnView_Ruler.Checked = this.showRulerToolStripMenuItem.Checked;
             if (this.CurrentDocument != null)
             {
                 this.WriteSettingsToRegistery("ShowRuler", this.showRulerToolStripMenuItem.Checked,"View");
@@ -898,7 +902,7 @@ namespace JalviVan.Controls
         }
         /// <summary>
         /// Shows or collapses the record panel. Collapsing also hides it, so it takes no space. The
-        /// menu item's checked state is saved under View.
+        /// state shown is saved under View.
         /// </summary>
         private void ShowHideDataContainer(bool status)
         {
@@ -912,7 +916,7 @@ namespace JalviVan.Controls
                 this.splitContainer2.Panel2Collapsed = false;
                 this.splitContainer2.Panel2.Show();
             }
-          WriteSettingsToRegistery("ShowData", this.showDataToolStripMenuItem.Checked,"View"); 
+          WriteSettingsToRegistery("ShowData", status,"View"); 
            
         }
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using JalviVan.Data;
 using JalviVan.Objects;
-using JalviVan.ProgressBar;
 using JalviVan.Printing;
 using JalviVan.UndoRedo;
 

@@ -28,7 +28,7 @@ namespace JalviVan.Controls
 
         private void btnHome_AlignRights_Click(object sender, EventArgs e)
         {
-            ObjectsAlignHCenter();
+            ObjectsAlignRight();
         }
         private void btnHome_AlignTops_Click(object sender, EventArgs e)
         {
@@ -122,6 +122,7 @@ namespace JalviVan.Controls
 
         private void btnView_Ruler_Click(object sender, EventArgs e)
         {
+            showRulerToolStripMenuItem.Checked = btnView_Ruler.Checked;
             // With no open document, the ruler setting is neither saved to the registry nor
             // applied.
             if (CurrentDocument != null)
@@ -136,6 +137,7 @@ namespace JalviVan.Controls
 
         private void btnView_Grid_Click(object sender, EventArgs e)
         {
+            showGridToolStripMenuItem.Checked = btnView_Grid.Checked;
             SHowHideGridLines();
         }
         private void btnView_CardBack_Click(object sender, EventArgs e)

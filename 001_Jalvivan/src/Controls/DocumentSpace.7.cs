@@ -19,5 +19,13 @@ namespace JalviVan.Controls
         private delegate void ShowModeNameDelegate();
         public delegate void logoutDelegate();
         #endregion
+
+        public event MyDelegate SetFormCaption;
+        public event MyDelegate DispalyModeName;
+        public event MyDelegate MyTextEvent_temp;
+        public event MyDelegate MyTextEvent_SelectedObject;
+        public event MyDelegate SetVersion;
+        public event StatusBar ShowHideStatusbar;
+        public event logoutDelegate LogoutEvent;
     }
 }

@@ -9,8 +9,6 @@ using Microsoft.Win32;
 using System.Data.OleDb;
 using System.Data.Common;
 using JalviVan.Data;
-using JalviVan.Data.Reports;
-using SmartCodeQ;
 using System.Linq;
 
 namespace JalviVan.Controls
@@ -18,6 +16,44 @@ namespace JalviVan.Controls
     // Create the DocumentSpace user control.
     public partial class DocumentSpace : UserControl, MRUSample.IMRUClient
     {
+        private Dictionary<string, Command> Commands;
+        private Document currentDocument_Front;
+        private Document currentDocument_Back;
+        private DocumentArea editor;
+        private DocumentArea backEditor;
+        private FullCardDocument fullCard = new FullCardDocument();
+        private JalviVan.Printing.DocumentPrintEngine printEngine = new JalviVan.Printing.DocumentPrintEngine();
+        private List<DrawObject> clipBoard;
+        private DataSource _dataSource = new DataSource();
+        private string documentFileName = "";
+        private DialogResult dr;
+        private System.Drawing.Font drawAreaFont;
+        private bool enableDisableProperties;
+        private bool allowedToDoUndoRedo = true;
+        private string ModeName;
+        private string MyAppPath;
+        private System.Security.Cryptography.TripleDESCryptoServiceProvider des = new System.Security.Cryptography.TripleDESCryptoServiceProvider();
+        private System.Security.Cryptography.MD5CryptoServiceProvider hashmd5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
+        private string taskPro = "YOUR_DONGLE_KEY_HEX";
+        private MRUSample.MRUManager mruManager;
+
+        [System.Runtime.InteropServices.DllImport("ODBCCP32.DLL")]
+        static extern bool SQLConfigDataSource(int hwndParent, int fRequest, string lpszDriver, string lpszAttributes);
+
+        public DocumentSpace()
+        {
+            InitializeComponent();
+        }
+
+        public int Version { get; set; }
+        public int NewVersion { get; set; }
+        public int UserLevel { get; set; }
+        public string[] Permissions { get; set; }
+        public bool KeyPresent { get; set; }
+        public bool ShowGrid { get; set; }
+        public Document CurrentDocument { get; set; }
+        public DocumentArea CurrentEditor { get; set; }
+
         /// <summary>
         /// Register the commands
         /// </summary>

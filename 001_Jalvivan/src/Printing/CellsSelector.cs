@@ -113,7 +113,7 @@ namespace JalviVan.Printing
 
         private void pCells_Paint(object sender, PaintEventArgs e)
         {
-            if (PrintEngine == null || (PrintEngine.Format == null && PrintEngine.Columns == 0) || PrintEngine.Rows == 0) return;
+            if (PrintEngine == null || PrintEngine.Format == null || PrintEngine.Columns == 0 || PrintEngine.Rows == 0) return;
 
             // A millimetre is 96/25.4, about 3.78 pixels at 96 DPI.
             double mmTo96DPI = 96 / 25.4;
@@ -197,11 +197,9 @@ namespace JalviVan.Printing
         {
             return new Rectangle()
             {
-                X = cell.Column * (cellWidth +
-                Convert.ToInt32(colsSep * 96.0 / 25.4)) +
+                X = cell.Column * (cellWidth + colsSep) +
                 Convert.ToInt32(PrintEngine.Format.PrintableArea.X * 96 / 25.4 * zoomFactorX),
-                Y = cell.Row * (cellHeight +
-                Convert.ToInt32(rowsSep * 96.0 / 25.4)) +
+                Y = cell.Row * (cellHeight + rowsSep) +
                 Convert.ToInt32(PrintEngine.Format.PrintableArea.Y * 96 / 25.4 * zoomFactorY),
                 Width = cellWidth,
                 Height = cellHeight

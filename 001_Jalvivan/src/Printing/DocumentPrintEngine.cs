@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
 using JalviVan.Controls;
-using JalviVan.Items;
 using JalviVan.Core;
 using System.Runtime.InteropServices;
 using System.IO.Ports;
@@ -49,6 +48,10 @@ namespace JalviVan.Printing
         DocumentSpace dsObj_Origial;
 
         private PrinterSettings _settings;
+
+        // Mono draws from the paper's corner whatever OriginAtMargins says, so PrintPage moves the
+        // origin to the margins itself there.
+        private static readonly bool originAtMarginsIgnored = Type.GetType("Mono.Runtime") != null;
 
         internal event EventHandler ParametersChanged;
 		#endregion
@@ -472,8 +475,6 @@ namespace JalviVan.Printing
             {
                 if (sheetprint)
                 {
-                    // Scales drawing by 100/96, about 1.0417, before any cell offsets are applied.
-                    e.Graphics.ScaleTransform((float)(100/96f), (100/96f));
                     // The first cell index for this page is DocumentsPerPage times currentPage.
                     // For example, on page 2 of a 2 x 3 grid this loop covers cells 6 to 11.
                     cnt = this.DocumentsPerPage * currentPage;
@@ -491,23 +492,28 @@ namespace JalviVan.Printing
                         double pix = 3.7795275590551185;
 
                         // The cell offset is its column times the document width plus the column
-                        // gap, scaled by pix, plus the left margin. With a width of 85, a gap of 5
-                        // and column 1, that is 90 x 3.7795, about 340, plus the margin. The width
-                        // is cut to an integer before the gap is added.
+                        // gap, scaled by pix, plus the left margin (hundredths of an inch, turned
+                        // into pixels). With a width of 85, a gap of 5 and column 1, that is
+                        // 90 x 3.7795, about 340, plus the margin.
                         int x =
-                            Convert.ToInt32(cell.Column * ((int)this.Document.Width + this.Format.ColumnsSepWidth) * pix +
-                                            Format.PageSettings.Margins.Left);
+                            Convert.ToInt32(cell.Column * ((double)this.Document.Width + this.Format.ColumnsSepWidth) * pix +
+                                            Format.PageSettings.Margins.Left * 96 / 100.0);
                         int y =
-                            Convert.ToInt32(cell.Row * ((int)this.Document.Height + this.Format.RowsSepHeight) * pix +
-                                            Format.PageSettings.Margins.Top);
-                        // The container is ended after each cell, so the translation below applies
-                        // only to this cell and does not add up across the page.
+                            Convert.ToInt32(cell.Row * ((double)this.Document.Height + this.Format.RowsSepHeight) * pix +
+                                            Format.PageSettings.Margins.Top * 96 / 100.0);
+                        // The container is ended after each cell, so the scale and translation
+                        // below apply only to this cell and do not add up across the page (Mono
+                        // draws every page on the same Graphics).
                         System.Drawing.Drawing2D.GraphicsContainer s = e.Graphics.BeginContainer();
+                        if (originAtMarginsIgnored)
+                            e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
+                        // Scales drawing by 100/96, about 1.0417, before the cell offset is applied.
+                        e.Graphics.ScaleTransform((float)(100/96f), (100/96f));
 
 
                         // The card size is taken from the editor's document, not from Document, so
                         // both sides are drawn at the editor's size.
-                        RectangleF rectSize = new RectangleF(0, 0, (float)(Editor.DrawArea.Document.Width * pix), (float)(Editor.DrawArea.Document.Height * pix));
+                        RectangleF rectSize = new RectangleF(0, 0, (float)((double)Editor.DrawArea.Document.Width * pix), (float)((double)Editor.DrawArea.Document.Height * pix));
                             
                         // A 25-unit strip along the bottom edge of the card, used only by the demo
                         // stamp.
@@ -620,12 +626,16 @@ namespace JalviVan.Printing
                 {
                     // Single-card path: one card per printed page, drawn at the origin without
                     // margins or grid offsets.
-                    e.Graphics.ScaleTransform((float)(100 / 96f), (100 / 96f));
                     double pix = 3.7795275590551185;
 
+                    // The scale sits inside the container, so it does not add up page after page
+                    // where all pages share one Graphics (Mono).
                     System.Drawing.Drawing2D.GraphicsContainer s = e.Graphics.BeginContainer();
+                    if (originAtMarginsIgnored)
+                        e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
+                    e.Graphics.ScaleTransform((float)(100 / 96f), (100 / 96f));
 
-                    RectangleF rectSize = new RectangleF(0, 0, (float)(Editor.DrawArea.Document.Width * pix), (float)(Editor.DrawArea.Document.Height * pix));
+                    RectangleF rectSize = new RectangleF(0, 0, (float)((double)Editor.DrawArea.Document.Width * pix), (float)((double)Editor.DrawArea.Document.Height * pix));
                     
                     Rectangle DemoRect = new Rectangle(0, Convert.ToInt32(rectSize.Bottom) - 25, Convert.ToInt32(rectSize.Width), 25);
                     SolidBrush backBrush = new SolidBrush(Document.BackgroundColor2);

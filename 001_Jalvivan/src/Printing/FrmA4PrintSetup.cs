@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 
 using JalviVan.Controls;
 using JalviVan.Data;
-using JalviVan.Devices;
 using JalviVan.Dongle;
 using System.Security.Cryptography;
 
@@ -178,8 +177,8 @@ namespace JalviVan.Printing
       cbPrinters.DataBindings.Add("Text", PrintEngine.printDocument.PrinterSettings, "PrinterName");
       LoadPrinters();
 
-      PrintEngine.Columns = Convert.ToInt32(Math.Round((PrintEngine.Format.PrintableArea.Width + PrintEngine.Format.ColumnsSepWidth) / (PrintEngine.Format.ColumnsSepWidth + (int)PrintEngine.Document.Width)));
-      PrintEngine.Rows = Convert.ToInt32(Math.Round((PrintEngine.Format.PrintableArea.Height + PrintEngine.Format.ColumnsSepWidth) / (PrintEngine.Format.ColumnsSepWidth + (int)PrintEngine.Document.Height)));
+      PrintEngine.Columns = Math.Max(1, Convert.ToInt32(Math.Floor((PrintEngine.Format.PrintableArea.Width + PrintEngine.Format.ColumnsSepWidth) / (PrintEngine.Format.ColumnsSepWidth + (double)PrintEngine.Document.Width))));
+      PrintEngine.Rows = Math.Max(1, Convert.ToInt32(Math.Floor((PrintEngine.Format.PrintableArea.Height + PrintEngine.Format.RowsSepHeight) / (PrintEngine.Format.RowsSepHeight + (double)PrintEngine.Document.Height))));
       cbNoofcols.Text = PrintEngine.Columns.ToString();
       cbNoofrows.Text = PrintEngine.Rows.ToString();
       PrintEngine.Count = 1;
@@ -200,7 +199,10 @@ namespace JalviVan.Printing
       if (PrintEngine.IsFullDocumentBound()) checkBox_BatchPrint.Enabled = true;
       else checkBox_BatchPrint.Enabled = false;
 
-      psFinal = PrintEngine.Document.DocumentPrinterSettings;
+      // LoadPrinters has already chosen the printer shown; the document's settings are kept
+      // only when they name that printer.
+      if (PrintEngine.Document.DocumentPrinterSettings != null && PrintEngine.Document.DocumentPrinterSettings.PrinterName == cbPrinters.Text)
+        psFinal = PrintEngine.Document.DocumentPrinterSettings;
 
 
       checkBox_PrintSelected.Enabled = PrintEngine.Document.DataSource.MultiRowSelect;

@@ -4,16 +4,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Runtime.Serialization;
 namespace JalviVan.Printing
 {
     /// <summary>
-    /// Format is saved and loaded with BinaryFormatter, so every serialized field must stay a type
+    /// Format is saved and loaded with BinaryFormatter, so every serialized value must stay a type
     /// the nested binder accepts (primitives, string, PrintFormat, or System.Drawing.Printing
     /// types), or existing files will no longer load.
     /// </summary>
     [Serializable()]
     [ComVisible(true)]
-    public class PrintFormat
+    public class PrintFormat : ISerializable
     {
 
         #region membres privés
@@ -38,6 +39,42 @@ namespace JalviVan.Printing
         {
             // A new PageSettings starts from the default printer's settings.
             _settings = new PageSettings();
+        }
+        /// <summary>
+        /// PageSettings cannot be serialized under Mono, so the format is rebuilt from what it
+        /// keeps of them: printer name, orientation, paper and margins.
+        /// </summary>
+        protected PrintFormat(SerializationInfo info, StreamingContext context)
+        {
+            _name = info.GetString("Name");
+            _columnsSepWidth = info.GetDouble("ColumnsSepWidth");
+            _rowsSepHeight = info.GetDouble("RowsSepHeight");
+            _settings = new PageSettings();
+            _settings.PrinterSettings.PrinterName = info.GetString("PrinterName");
+            _settings.Landscape = info.GetBoolean("Landscape");
+            PaperSize paper = new PaperSize(info.GetString("PaperName"), info.GetInt32("PaperWidth"), info.GetInt32("PaperHeight"));
+            paper.RawKind = info.GetInt32("PaperKind");
+            _settings.PaperSize = paper;
+            _settings.Margins = new Margins(info.GetInt32("MarginLeft"), info.GetInt32("MarginRight"),
+                info.GetInt32("MarginTop"), info.GetInt32("MarginBottom"));
+        }
+
+        public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            info.AddValue("Name", _name);
+            info.AddValue("ColumnsSepWidth", _columnsSepWidth);
+            info.AddValue("RowsSepHeight", _rowsSepHeight);
+            info.AddValue("PrinterName", _settings.PrinterSettings.PrinterName);
+            info.AddValue("Landscape", _settings.Landscape);
+            PaperSize paper = _settings.PaperSize;
+            info.AddValue("PaperName", paper.PaperName);
+            info.AddValue("PaperKind", paper.RawKind);
+            info.AddValue("PaperWidth", paper.Width);
+            info.AddValue("PaperHeight", paper.Height);
+            info.AddValue("MarginLeft", _settings.Margins.Left);
+            info.AddValue("MarginRight", _settings.Margins.Right);
+            info.AddValue("MarginTop", _settings.Margins.Top);
+            info.AddValue("MarginBottom", _settings.Margins.Bottom);
         }
         #region construction properities
         /// <summary>

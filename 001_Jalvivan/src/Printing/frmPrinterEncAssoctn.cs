@@ -192,7 +192,7 @@ namespace JalviVan.Printing
                         subkeyNames = rSubKey.GetSubKeyNames();
                         if (subkeyNames != null)
                         {
-                            if (subkeyNames.Length > 1)
+                            if (subkeyNames.Length > 0)
                             {
                                 for (int index = 0; index < subkeyNames.Length; index++)
                                 {
@@ -258,8 +258,8 @@ namespace JalviVan.Printing
 
             bool inputValid = true;
             if (cbPrinters.SelectedIndex > -1 &&
-                ((listBox_Encoders.SelectedIndex >= 2 && listBox_Encoders.SelectedIndex <= 8) ||
-                (listBox_Encoders.SelectedIndex == 10)))
+                (listBox_Encoders.SelectedIndex >= 2 && listBox_Encoders.SelectedIndex <= 8) &&
+                (listBox_Encoders.SelectedIndex != 7))
                 inputValid = true;
             else if (cbPrinters.SelectedIndex == -1)
             {
@@ -270,7 +270,7 @@ namespace JalviVan.Printing
                 inputValid = false;
 
             }
-            else if ((listBox_Encoders.SelectedIndex < 2 || listBox_Encoders.SelectedIndex > 8) || (listBox_Encoders.SelectedIndex == 9))
+            else if ((listBox_Encoders.SelectedIndex < 2 || listBox_Encoders.SelectedIndex > 8) || (listBox_Encoders.SelectedIndex == 7))
             {
 
                 MessageBox.Show("Please select encoder", "Printer Encoder Setup",
@@ -359,7 +359,7 @@ namespace JalviVan.Printing
                 outputSaveFile.WriteLine("Track2Number=" + customEnc.Track2Number);
                 outputSaveFile.WriteLine("Track2StartString=\"" + customEnc.Track2StartString + "\"");
                 outputSaveFile.WriteLine("Track2EndString=\"" + customEnc.Track2EndString + "\"");
-                outputSaveFile.WriteLine("Track2EncodingFont=" + customEnc.Track2EncodingFont);
+                outputSaveFile.WriteLine("Track2EncodingFont=\"" + customEnc.Track2EncodingFont + "\"");
                 outputSaveFile.WriteLine("Track3Escape=" + customEnc.Track3Escape);
                 // An empty track number is written as "" so that the key still carries a value.
                 outputSaveFile.WriteLine("Track3Number=" + (customEnc.Track3Number == "" ? "\"\"" : customEnc.Track3Number));

@@ -109,7 +109,7 @@ namespace JalviVan.Signature
                 axSigPlus1.ImageXSize = Convert.ToInt16(this.SignatureDetailsObj.ImageWidth);
                 axSigPlus1.ImageYSize = Convert.ToInt16(this.SignatureDetailsObj.ImageHeight);
 
-                if (this.SignatureDetailsObj.LineColor != Color.Black)
+                if (this.SignatureDetailsObj.LineColor.ToArgb() != Color.Black.ToArgb())
                 {
                     axSigPlus1.ImageFileFormat = 4;
                     string startupPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
@@ -179,7 +179,7 @@ namespace JalviVan.Signature
         {
             axSigPlus1.ClearTablet(); //// This is great for clearing/initializing signature area 
 
-            if (this.SignatureDetailsObj.LineColor != Color.Black)
+            if (this.SignatureDetailsObj.LineColor.ToArgb() != Color.Black.ToArgb())
             {
                 axSigPlus1.SetEnableColor(1);
                 axSigPlus1.ForeColor = this.SignatureDetailsObj.LineColor;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using MaterialSkin;
 using System.IO;
 namespace Jalvivan.UserManagement
@@ -22,7 +22,7 @@ namespace Jalvivan.UserManagement
 		/// Mirrors the checkbox and is updated on every change, including the one Load makes.
 		/// </summary>
 		public bool logoutEnable = true;
-		private System.Data.OleDb.OleDbCommand cmdForm = new System.Data.OleDb.OleDbCommand();					//OleDB command variable
+		private System.Data.Odbc.OdbcCommand cmdForm = new System.Data.Odbc.OdbcCommand();					//ODBC command variable
 		private JalviVan.User_Management.MyFunctions clsmyFunction = new JalviVan.User_Management.MyFunctions();
 		private ArrayList listSelection = new ArrayList();														//Store the selected item
 		Ini.IniFile ini = new Ini.IniFile(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\DBConfig.ini");
@@ -87,7 +87,7 @@ namespace Jalvivan.UserManagement
 				// pile up.
 				cmdForm.Parameters.Clear();
 				cmdForm.CommandText = "Delete from user_ where u_id=?";
-				// OleDb parameters are positional, so the name is ignored and only their order
+				// ODBC parameters are positional, so the name is ignored and only their order
 				// matters.
 				cmdForm.Parameters.AddWithValue("?", value);
 				cmdForm.ExecuteNonQuery();

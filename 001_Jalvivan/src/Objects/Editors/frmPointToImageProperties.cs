@@ -48,8 +48,6 @@ namespace JalviVan.Objects.Editors
                 try
                 {
                     this.textBox_path.Text = this.folderBrowserDialog1.SelectedPath;
-                    // Only this handler and Load copy the box into PTImageFolderPath. Text typed
-                    // into the box is not copied.
                     this.PTImageFolderPath = this.textBox_path.Text;
                 }
                 catch (Exception ex)
@@ -93,6 +91,7 @@ namespace JalviVan.Objects.Editors
 
         private void btOk_Click(object sender, EventArgs e)
         {
+            this.PTImageFolderPath = this.textBox_path.Text;
             this.DialogResult = DialogResult.OK;
         }
 

@@ -379,8 +379,8 @@ namespace extendedPictureBox.Belratra
                             // edge. The bottom stays at m_droploc.Y, so the height is that bottom
                             // minus the new top.
                             selection.Width = e.Location.X - selection.Location.X;
-                            int var = m_droploc.Y - (e.Location.Y + m_distance.Y);
-                            selection.Location = new Point(m_Start.X, e.Location.Y + m_distance.Y);
+                            int var = m_droploc.Y - (e.Location.Y - m_distance.Y);
+                            selection.Location = new Point(m_Start.X, e.Location.Y - m_distance.Y);
                             selection.Height = var;
                             // m_droploc is refreshed after each step. The next step computes its
                             // height from the bottom edge of this step's result.
@@ -393,8 +393,8 @@ namespace extendedPictureBox.Belratra
                             // Bottom-left corner: the right edge stays at m_droploc.X, which is
                             // not updated during this drag. The top stays at m_Start.Y, and the
                             // height follows the cursor.
-                            int var = m_droploc.X - (e.Location.X + m_distance.X);
-                            selection.Location = new Point(e.Location.X + m_distance.X, m_Start.Y);
+                            int var = m_droploc.X - (e.Location.X - m_distance.X);
+                            selection.Location = new Point(e.Location.X - m_distance.X, m_Start.Y);
                             selection.Width = var;
                             selection.Height = e.Location.Y - selection.Location.Y;
                             Invalidate();
@@ -404,9 +404,9 @@ namespace extendedPictureBox.Belratra
                         {
                             // Top-left corner: both the right and bottom edges stay at m_droploc,
                             // and the top-left follows the cursor minus the grab offset.
-                            int var_x = m_droploc.X - (e.Location.X + m_distance.X);
-                            int var_y = m_droploc.Y - (e.Location.Y + m_distance.Y);
-                            selection.Location = new Point(e.Location.X + m_distance.X, e.Location.Y + m_distance.Y);
+                            int var_x = m_droploc.X - (e.Location.X - m_distance.X);
+                            int var_y = m_droploc.Y - (e.Location.Y - m_distance.Y);
+                            selection.Location = new Point(e.Location.X - m_distance.X, e.Location.Y - m_distance.Y);
                             selection.Width = var_x;
                             selection.Height = var_y;
                             Invalidate();
@@ -430,8 +430,8 @@ namespace extendedPictureBox.Belratra
                         {
                             // Left edge: the right edge stays at m_droploc.X and the top stays at
                             // m_Start.Y.
-                            int var = m_droploc.X - (e.Location.X + m_distance.X);
-                            selection.Location = new Point(e.Location.X + m_distance.X, m_Start.Y);
+                            int var = m_droploc.X - (e.Location.X - m_distance.X);
+                            selection.Location = new Point(e.Location.X - m_distance.X, m_Start.Y);
                             selection.Width = var;
                             Invalidate();
                         }
@@ -439,8 +439,8 @@ namespace extendedPictureBox.Belratra
                         {
                             // Top edge: the bottom stays at m_droploc.Y and the left stays at
                             // m_Start.X.
-                            int var = m_droploc.Y - (e.Location.Y + m_distance.Y);
-                            selection.Location = new Point(m_Start.X, e.Location.Y + m_distance.Y);
+                            int var = m_droploc.Y - (e.Location.Y - m_distance.Y);
+                            selection.Location = new Point(m_Start.X, e.Location.Y - m_distance.Y);
                             selection.Height = var;
                             Invalidate();
                         }
@@ -871,6 +871,8 @@ namespace extendedPictureBox.Belratra
             set
             {
                 selection = new Rectangle(value.X + Rectangle.X, value.Y + Rectangle.Y, value.Width, value.Height);
+                m_Start = selection.Location;
+                m_droploc = new Point(selection.Location.X + selection.Width, selection.Location.Y + selection.Height);
             }
         }
         #endregion

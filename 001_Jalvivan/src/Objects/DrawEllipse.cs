@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace JalviVan.Objects
+{
+	/// <summary>
+	/// Older ellipse shape. No tool makes it any more; Document's alignment code still tests
+	/// for it and reads its Rectangle.
+	/// </summary>
+	[Serializable,ComVisible(true)]
+	public class DrawEllipse : DrawRectangle
+	{
+	}
+}
