@@ -1,9 +1,6 @@
 using System;
 using System.Configuration;
-using System.Text;
-using System.Security.Cryptography;
 using Microsoft.Win32;
-using SoftwareLocker;
 
 namespace JalviVan.Licensing
 {
@@ -84,17 +81,14 @@ namespace JalviVan.Licensing
         }
 
         /// <summary>
-        /// The soft code of this computer for a serial key, by the rule of
-        /// frmLicenseRegistration.GetSoftCode, for the licence classes that have no such form.
+        /// The soft code of this computer for a serial key, by the registration dialog's rule.
         /// </summary>
         public string GetSoftCode(string serialKey)
         {
-            serialKey = serialKey.Replace("-", "").ToUpper();
-            byte[] hash = new MD5CryptoServiceProvider().ComputeHash(new UnicodeEncoding().GetBytes("InfoValviLio" + serialKey + SystemInfo.GetSystemInfo()));
-            string softcode = Convert.ToBase64String(hash);
-            if (softcode.Trim().Length > 8)
-                softcode = softcode.Substring(0, 6);
-            return softcode.ToUpper();
+            using (ValviLio.frmLicenseRegistration frmLicReg = new ValviLio.frmLicenseRegistration())
+            {
+                return frmLicReg.GetSoftCode(serialKey);
+            }
         }
 
         /// <summary>

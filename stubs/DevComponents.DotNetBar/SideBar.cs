@@ -248,13 +248,19 @@ namespace DevComponents.DotNetBar
                 Invalidate();
             }
 
+            private Font boldFont;
+
             private Font HeaderFont
             {
                 get
                 {
                     if (Panel.HeaderStyle.Font != null)
                         return Panel.HeaderStyle.Font;
-                    return Panel.FontBold ? new Font(Font, FontStyle.Bold) : Font;
+                    if (!Panel.FontBold)
+                        return Font;
+                    if (boldFont == null || boldFont.FontFamily.Name != Font.FontFamily.Name || boldFont.Size != Font.Size)
+                        boldFont = new Font(Font, FontStyle.Bold);
+                    return boldFont;
                 }
             }
 

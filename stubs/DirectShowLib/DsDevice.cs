@@ -11,12 +11,7 @@ namespace DirectShowLib
 
     public class DsDevice
     {
-        private string name;
-
-        public string Name
-        {
-            get { return name; }
-        }
+        public string Name { get; }
 
         public static DsDevice[] GetDevicesOfCat(Guid category)
         {

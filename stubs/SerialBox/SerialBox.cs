@@ -28,16 +28,16 @@ namespace SerialBox
                 box.TextChanged += Box_TextChanged;
                 box.KeyDown += Box_KeyDown;
                 boxes[i] = box;
-                Controls.Add(box);
                 if (i < Groups - 1)
                 {
                     Label dash = new Label();
                     dash.Text = "-";
                     dash.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                     dashes[i] = dash;
-                    Controls.Add(dash);
                 }
             }
+            Controls.AddRange(boxes);
+            Controls.AddRange(dashes);
         }
 
         /// <summary>Typed letters are turned into capitals.</summary>

@@ -1,9 +1,7 @@
-using System.ServiceModel;
 using System.Windows.Forms;
 using JalviVan.Licensing;
 using Microsoft.Win32;
-using SoftwareLocker;
-using SoftwareLocker.RenreRoActivation;
+using ValviLio;
 using Xunit;
 
 namespace RenreRo.Tests
@@ -11,19 +9,59 @@ namespace RenreRo.Tests
     public class StartLicenceTests
     {
         const string RegistrationKey = @"SOFTWARE\RenreRo\Registration";
+        const string SerialKey = "ABCDE-12345-FGHIJ-67890-KLMNO";
+
+        static frmLicenseRegistration Registration()
+        {
+            var form = new frmLicenseRegistration();
+            form.Show();
+            Ui.Find<TextBox>(form, "txt_FirstName").Text = "Ann";
+            Ui.Find<TextBox>(form, "txt_LastName").Text = "Lee";
+            Ui.Find<TextBox>(form, "txt_CompanyName").Text = "Acme";
+            Ui.Find<TextBox>(form, "txt_Email").Text = "ann@example.com";
+            Ui.Find<SerialBox.SerialBox>(form, "serialBox_SerialKey").Text = SerialKey;
+            return form;
+        }
 
         [Fact]
-        public void OfflineActivationWithMadeUpCodeIsRefusedAndNothingIsStored()
+        public void OnlineActivationIsRefusedByTheServerAndNotSentWithAFieldEmpty()
         {
             Registry.LocalMachine.DeleteSubKeyTree(RegistrationKey, false);
-            using (var form = new frmActivate("Ann", "Lee", "ABCDE-12345-FGHIJ", "Acme", "ann@example.com"))
+            using (var form = Registration())
             {
-                form.Show();
-                Assert.Equal(6, Ui.Find<TextBox>(form, "txt_SoftCode").Text.Length);
-                Ui.Find<TextBox>(form, "txt_ActivationCode").Text = "MADE-UP-CODE";
-                Ui.Find<Button>(form, "btn_Activate").PerformClick();
+                Ui.Find<Button>(form, "btn_OK").PerformClick();
+                Assert.Equal("Invalid SerialKey", Ui.Find<Label>(form, "lbl_Error").Text);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Ui.Find<TextBox>(form, "txt_Email").Text = "";
+                Ui.Find<Button>(form, "btn_OK").PerformClick();
+                Assert.Equal("One or more inputs are missing", Ui.Find<Label>(form, "lbl_Error").Text);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            Assert.NotEqual("1", new Register().GAct());
+            Registry.LocalMachine.DeleteSubKeyTree(RegistrationKey, false);
+        }
+
+        [Fact]
+        public void OfflineActivationWithAMadeUpCodeIsRefusedAndNothingIsStored()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(RegistrationKey, false);
+            using (var form = Registration())
+            {
+                string softCode = form.GetSoftCode(SerialKey);
+                string shownSoftCode = null, error = null;
+                StartDialogs.WhenShown("frmActivate", activate =>
+                {
+                    shownSoftCode = Ui.Find<TextBox>(activate, "txt_SoftCode").Text;
+                    Ui.Find<TextBox>(activate, "txt_ActivationCode").Text = "MADE-UP-CODE";
+                    Ui.Find<Button>(activate, "btn_Activate").PerformClick();
+                    error = Ui.Find<Label>(activate, "lbl_Error").Text;
+                    Ui.Find<Button>(activate, "btn_Cancel").PerformClick();
+                });
+                Ui.Find<Button>(form, "btnOfflineActivation").PerformClick();
+                Assert.Equal(softCode, shownSoftCode);
+                Assert.Equal("Invalid activation code", error);
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
-                Assert.Equal("Invalid activation code", Ui.Find<Label>(form, "lbl_Error").Text);
             }
             Assert.Null(Registry.LocalMachine.OpenSubKey(RegistrationKey));
             var register = new Register();
@@ -31,19 +69,6 @@ namespace RenreRo.Tests
             Assert.False(register.GetForceExitValue());
             Assert.True(register.GISTlV());
             Assert.Equal(0, register.Version);
-        }
-
-        [Fact]
-        public void OnlineActivationIsRefusedByTheServerAtTheServiceLink()
-        {
-            var register = new Register();
-            Assert.StartsWith("http://127.0.0.1:", register.GetRenreRoServiceLink());
-            var client = new PrinterInfoClient(new WSHttpBinding(SecurityMode.None), new EndpointAddress(register.GetRenreRoServiceLink()));
-            var info = new ActivationInfo { SerialNo = "ABCDE-12345-FGHIJ", ActivationStatus = "2", FirstName = "Ann", LastName = "Lee",
-                Email = "ann@example.com", CompanyName = "Acme", SoftCode = register.GetSoftCode("ABCDE-12345-FGHIJ") };
-            string status = client.ActivateLicense(info);
-            Assert.Equal("Invalid SerialKey", status);
-            Assert.False(register.CheckForValidActivation(status, info.SerialNo, info.SoftCode));
         }
     }
 }

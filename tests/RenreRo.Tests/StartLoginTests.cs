@@ -1,9 +1,9 @@
-using System.Collections;
-using System.Data.Odbc;
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Jalvivan;
 using Jalvivan.UserManagement;
-using JalviVan.Data;
 using Xunit;
 
 namespace RenreRo.Tests
@@ -39,47 +39,76 @@ namespace RenreRo.Tests
         }
 
         [Fact]
-        public void AddedUserLogsInWithTheLowerLevelAndAnEditedPassword()
+        public void UserManagementAddsEditsAndRemovesAUserButNotAdmin()
         {
-            using (var add = new frmAddEdit())
+            using (var users = new frmUserManagement())
             {
-                add.Show();
-                Ui.Find<TextBox>(add, "txt_UserName").Text = "clerk";
-                Ui.Find<TextBox>(add, "txt_Password").Text = "pw1";
-                Ui.Find<CheckBox>(add, "chk_Print").Checked = true;
-                Ui.Find<Button>(add, "btn_Save").PerformClick();
-                Assert.Equal(DialogResult.OK, add.DialogResult);
-            }
-            var odbc = new clsODBC();
-            try
-            {
-                using (var form = LogIn("clerk", "pw1"))
+                users.Show();
+                var list = Ui.Find<ListView>(users, "listView_Users");
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == "admin");
+
+                StartDialogs.WhenShown("frmAddEdit", add =>
                 {
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
-                    Assert.Equal(1, form.UserLevel);
-                    Assert.Equal(new[] { "4" }, form.Permissions);
+                    Ui.Find<TextBox>(add, "txt_UserName").Text = "clerk";
+                    Ui.Find<TextBox>(add, "txt_Password").Text = "pw1";
+                    Ui.Find<CheckBox>(add, "chk_Print").Checked = true;
+                    Ui.Find<Button>(add, "btn_Save").PerformClick();
+                });
+                Ui.Find<Button>(users, "btn_Add").PerformClick();
+                using (var login = LogIn("clerk", "pw1"))
+                {
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+                    Assert.Equal(1, login.UserLevel);
+                    Assert.Equal(new[] { "4" }, login.Permissions);
                 }
-                var list = new ListView();
-                odbc.list_DataView("select * from user_ where u_id='clerk'", list);
-                using (var edit = new frmAddEdit((ArrayList)list.Items[0].Tag))
+
+                Select(list, "clerk");
+                bool printKept = false;
+                StartDialogs.WhenShown("frmAddEdit", edit =>
                 {
-                    edit.Show();
-                    Assert.True(Ui.Find<CheckBox>(edit, "chk_Print").Checked);
+                    printKept = Ui.Find<CheckBox>(edit, "chk_Print").Checked;
                     Ui.Find<TextBox>(edit, "txt_Password").Text = "pw2";
                     Ui.Find<Button>(edit, "btn_Save").PerformClick();
-                    Assert.Equal(DialogResult.OK, edit.DialogResult);
-                }
-                using (var form = LogIn("clerk", "pw1"))
-                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
-                using (var form = LogIn("clerk", "pw2"))
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                });
+                Ui.Find<Button>(users, "btn_Edit").PerformClick();
+                Assert.True(printKept);
+                using (var login = LogIn("clerk", "pw2"))
+                    Assert.Equal(DialogResult.OK, login.DialogResult);
+
+                Select(list, "admin");
+                StartDialogs.Answer("OK");
+                Ui.Find<Button>(users, "btn_Delete").PerformClick();
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == "admin");
+
+                Select(list, "clerk");
+                StartDialogs.Answer("Yes");
+                Ui.Find<Button>(users, "btn_Delete").PerformClick();
+                Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == "clerk");
+                using (var login = LogIn("clerk", "pw2"))
+                    Assert.NotEqual(DialogResult.OK, login.DialogResult);
             }
-            finally
+        }
+
+        static void Select(ListView list, string user)
+        {
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().First(i => i.Text == user).Selected = true;
+        }
+
+        [Fact]
+        public void LoginControlIsTurnedOffAndOnInDBConfig()
+        {
+            var ini = new Ini.IniFile(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DBConfig.ini"));
+            using (var users = new frmUserManagement())
             {
-                var cmd = new OdbcCommand("delete from user_ where u_id='clerk'");
-                odbc.cmdOpen(cmd);
-                cmd.ExecuteNonQuery();
-                odbc.cn.Close();
+                users.Show();
+                var box = Ui.Find<CheckBox>(users, "checkBox_UseLogin");
+                box.Checked = false;
+                Assert.Equal("0", ini.IniReadValue("Info", "Login"));
+                Assert.False(users.logoutEnable);
+                box.Checked = true;
+                Assert.Equal("1", ini.IniReadValue("Info", "Login"));
+                Assert.True(users.logoutEnable);
             }
         }
     }

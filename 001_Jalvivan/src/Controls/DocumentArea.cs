@@ -88,8 +88,8 @@ namespace JalviVan.Controls
             // floor(793.7) = 793 px, and at zoom 2 gives 1587 px.
             double dConv = 3.779527559055118;
             drawArea1.Size = new Size(
-                    Convert.ToInt32(Math.Floor(dConv * Document.Width * Zoom) ), 
-                   Convert.ToInt32(Math.Floor(dConv * Document.Height * Zoom) ));
+                    Convert.ToInt32(Math.Floor(dConv * (double)Document.Width * Zoom) ), 
+                   Convert.ToInt32(Math.Floor(dConv * (double)Document.Height * Zoom) ));
 
             // Subtracting the scroll offsets keeps the page at 40, 35 in scrolled content
             // coordinates, whatever the panel's current scroll position.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using Z80NavBarControl;
+using Z80NavBar = Z80NavBarControl.Z80NavBar;
 
 namespace JalviVan.Controls
 {

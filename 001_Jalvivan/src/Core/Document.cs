@@ -158,8 +158,8 @@ namespace JalviVan.Core
         }
 
         /// <summary>
-        /// Marks the document dirty but does not set objectUpdated. Saved as a decimal and read
-        /// back as a whole number.
+        /// Marks the document dirty but does not set objectUpdated. Saved and read back as a
+        /// decimal.
         /// </summary>
         public decimal Height
         {
@@ -3032,15 +3032,13 @@ namespace JalviVan.Core
         /// The key strings here must match the ones read in the load constructor exactly.
         /// DesignMode, KeyPresent, FirstObject, LoadingFromCard, SchemaTable, EmployeeObj,
         /// PageMargin, the Rectangle and the undo histories are not written, so none of them
-        /// survive a save and load. Items, DataSource, the background images and the page and
-        /// printer settings are stored as objects, so their types must themselves be serializable
-        /// by the formatter in use.
+        /// survive a save and load. Items, DataSource and the background images are stored as
+        /// objects, so their types must themselves be serializable by the formatter in use.
         /// </summary>
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue("Name", Name);
-            // Height and Width go in as decimal values, but the load constructor reads them back
-            // as Int32.
+            // Height and Width go in as decimal values and are read back as decimals.
             info.AddValue("Height", Height);
             info.AddValue("Width", Width);
             info.AddValue("Items", Items);
@@ -3057,8 +3055,14 @@ namespace JalviVan.Core
 
             info.AddValue("BackgroundImage_Dummy", BackImage_Dummy);//COMMON PLACE HOLDER ON THE LOAD . JUST AN EXAMPLE OF HOW TO DO THIS
 
-            info.AddValue("DocumentPageSettings", DocumentPageSettings); // TO SET THE LANDSCAPE AND PORTRATE LAYOUT
-            info.AddValue("DocumentPrinterSettings", DocumentPrinterSettings);//PRINTER SETTING INFOMATION SO U CAN PRINT ON DIFFERENT  PRINTERS
+            // PageSettings and PrinterSettings cannot be serialized on Mono, so the printer name,
+            // orientation, paper and margins are written as plain values. Page getters throw when
+            // no printer is installed; the key is then left out.
+            if (DocumentPrinterSettings != null)
+                info.AddValue("PrinterName", DocumentPrinterSettings.PrinterName);
+            try { info.AddValue("PageSettingsValues", new object[] { DocumentPageSettings.Landscape, DocumentPageSettings.PaperSize, DocumentPageSettings.Margins }); }
+            catch (Exception)
+            { }
 
             // Databound is stored as it was last set. IsDataBound recomputes it from the items and
             // flags whenever it is called.
@@ -3113,15 +3117,10 @@ namespace JalviVan.Core
             try { _name = info.GetString("Name"); }
             catch (Exception)
             { }
-            // Height was written as a decimal but is read with GetInt32, so the formatter
-            // converter turns it into a whole number. For example, a saved height of 85.6 loads as
-            // 86.
-            try { _height = info.GetInt32("Height"); }
+            try { _height = info.GetDecimal("Height"); }
             catch (Exception)
             { }
-            // Width goes through the same decimal-to-Int32 conversion as Height, so any fraction
-            // is lost on load.
-            try { _width = info.GetInt32("Width"); }
+            try { _width = info.GetDecimal("Width"); }
             catch (Exception)
             { }
             try { _items = (GraphicsList)info.GetValue("Items", typeof(GraphicsList)); }
@@ -3254,6 +3253,27 @@ namespace JalviVan.Core
 
             //P R I N TER_S E T T I N G_S
             try { if ((PrinterSettings)info.GetValue("DocumentPrinterSettings", typeof(PrinterSettings)) != null) DocumentPrinterSettings = (PrinterSettings)info.GetValue("DocumentPrinterSettings", typeof(PrinterSettings)); }
+            catch (Exception)
+            { }
+
+            // The plain values GetObjectData writes in place of the two settings objects.
+            try
+            {
+                PrinterSettings printerSettings = new PrinterSettings();
+                printerSettings.PrinterName = info.GetString("PrinterName");
+                DocumentPrinterSettings = printerSettings;
+            }
+            catch (Exception)
+            { }
+            try
+            {
+                object[] values = (object[])info.GetValue("PageSettingsValues", typeof(object[]));
+                PageSettings pageSettings = DocumentPrinterSettings == null ? new PageSettings() : new PageSettings(DocumentPrinterSettings);
+                pageSettings.Landscape = (bool)values[0];
+                pageSettings.PaperSize = (PaperSize)values[1];
+                pageSettings.Margins = (Margins)values[2];
+                DocumentPageSettings = pageSettings;
+            }
             catch (Exception)
             { }
 

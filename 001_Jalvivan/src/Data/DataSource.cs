@@ -434,10 +434,15 @@ namespace JalviVan.Data
                     cb.Items.Add(fs);
         }
 
+        /// <summary>
+        /// The key candidates, the first one chosen.
+        /// </summary>
         public void GetTableTextFieldsTOCombobox_Ukey(ComboBox cb, string conn, string table, DSNType t)
         {
             List<fieledStructure> keys = new List<fieledStructure>();
             FillKeyCombo(cb, ReadTableFields(conn, table, keys), keys);
+            if (cb.Items.Count > 0)
+                cb.SelectedIndex = 0;
         }
 
         public void GetTableTextFieldsTOCombobox_Text(ComboBox cb, string conn, string table, DSNType t)

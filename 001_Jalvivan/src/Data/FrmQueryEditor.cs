@@ -490,8 +490,9 @@ namespace JalviVan.Data
                             QueryName = ((QueryClass)this.treeView_QueryList.SelectedNode.Tag).QueryName;
                             query = ((QueryClass)this.treeView_QueryList.SelectedNode.Tag).Query;
                             // A saved query brings its own input-form flag, so the caller knows to
-                            // prompt for values.
+                            // prompt for values, and its own sort order.
                             useInputForm = ((QueryClass)this.treeView_QueryList.SelectedNode.Tag).UseInputForm; 
+                            SortOrder = ((QueryClass)this.treeView_QueryList.SelectedNode.Tag).SortOrder;
                         }
                     }
                     this.DataSource.CustomQuery = query;
@@ -567,6 +568,16 @@ namespace JalviVan.Data
             {
                 argList[counter] = combo_Param3.Text;
                 this.useInputForm = true;
+                counter++;
+            }
+
+            // The input form takes three values, so a fourth "<User Input>" is refused.
+            if (this.query4Data == "<User Input>")
+            {
+                if (counter == argList.Length)
+                    throw (new Exception("Invalid Paramter"));
+                argList[counter] = combo_Param4.Text;
+                this.useInputForm = true;
             }
       
             // The print-status filter is joined with AND after the whole condition chain. "Not
@@ -637,7 +648,7 @@ namespace JalviVan.Data
                     if (IsString(((ComboBoxItem)combo_Param4.SelectedItem).DataType))
                     {
                         if (DataSource.DataSourseType == DataSource.DSNType.Text || this.DataSource.DataSourseType == DataSource.DSNType.CSV )
-                            query ="["+ combo_Param4.Text + "] " + combo_Operator4.Text + " '" + query4Data + "'";
+                            query ="["+ combo_Param4.Text + "] " + TextCondition(combo_Operator4.Text, query4Data);
                         else
                         {
                             if (combo_Operator4.Text == "Like")
@@ -653,7 +664,7 @@ namespace JalviVan.Data
                         }
                     }
 
-                    else if (IsNumber(((ComboBoxItem)combo_Param4.SelectedItem).DataType))
+                    else if (IsNumber(((ComboBoxItem)combo_Param4.SelectedItem).DataType) || ISBoolean(((ComboBoxItem)combo_Param4.SelectedItem).DataType))
                     {
                         if (combo_ParamValue4.Text == "")
                             throw (new Exception("Invalid Paramter"));
@@ -723,7 +734,7 @@ namespace JalviVan.Data
                     if (IsString(((ComboBoxItem)combo_Param2.SelectedItem).DataType))
                     {
                         if (DataSource.DataSourseType == DataSource.DSNType.Text || this.DataSource.DataSourseType == DataSource.DSNType.CSV)
-                            query = "[" + combo_Param2.Text + "] " + combo_Operator2.Text + " " + "'" + query2Data + "'";
+                            query = "[" + combo_Param2.Text + "] " + TextCondition(combo_Operator2.Text, query2Data);
                         else
                         {
                             if (combo_Operator2.Text == "Like")
@@ -739,7 +750,7 @@ namespace JalviVan.Data
                         }
                     }
 
-                    else if (IsNumber(((ComboBoxItem)combo_Param2.SelectedItem).DataType))
+                    else if (IsNumber(((ComboBoxItem)combo_Param2.SelectedItem).DataType) || ISBoolean(((ComboBoxItem)combo_Param2.SelectedItem).DataType))
                     {
                         if (combo_ParamValue2.Text == "")
                             throw (new Exception("Invalid Paramter"));
@@ -810,7 +821,7 @@ namespace JalviVan.Data
                     if (IsString(((ComboBoxItem)combo_Param3.SelectedItem).DataType))
                     {
                         if (DataSource.DataSourseType == DataSource.DSNType.Text || this.DataSource.DataSourseType == DataSource.DSNType.CSV)
-                            query = "[" + combo_Param3.Text + "] " + combo_Operator3.Text + " " + "'" + query3Data + "'";
+                            query = "[" + combo_Param3.Text + "] " + TextCondition(combo_Operator3.Text, query3Data);
                         else
                         {
                             if (combo_Operator3.Text == "Like")
@@ -826,7 +837,7 @@ namespace JalviVan.Data
                         }
                     }
 
-                    else if (IsNumber(((ComboBoxItem)combo_Param3.SelectedItem).DataType))
+                    else if (IsNumber(((ComboBoxItem)combo_Param3.SelectedItem).DataType) || ISBoolean(((ComboBoxItem)combo_Param3.SelectedItem).DataType))
                     {
                         if (combo_ParamValue3.Text == "")
                             throw (new Exception("Invalid Paramter"));
@@ -907,10 +918,10 @@ namespace JalviVan.Data
                     // the cast holds.
                     if (IsString(((ComboBoxItem)combo_Param1.SelectedItem).DataType))
                     {
-                        // For Text and CSV sources the field name is wrapped in brackets and the
-                        // operator text is used as is, with no wildcard added.
+                        // For Text and CSV sources the field name is wrapped in brackets; the
+                        // operator is turned into SQL as below.
                         if (DataSource.DataSourseType == DataSource.DSNType.Text || this.DataSource.DataSourseType == DataSource.DSNType.CSV)
-                            query = "[" + combo_Param1.Text + "] " + combo_Operator1.Text + " " + "'" + query1Data + "'";
+                            query = "[" + combo_Param1.Text + "] " + TextCondition(combo_Operator1.Text, query1Data);
                         else
                         {
                             if (combo_Operator1.Text == "Like")
@@ -930,9 +941,10 @@ namespace JalviVan.Data
                         }
                     }
 
-                    else if (IsNumber(((ComboBoxItem)combo_Param1.SelectedItem).DataType))
+                    else if (IsNumber(((ComboBoxItem)combo_Param1.SelectedItem).DataType) || ISBoolean(((ComboBoxItem)combo_Param1.SelectedItem).DataType))
                     {
-                        // Numeric conditions need a value. It is inserted without quotes.
+                        // Numeric and Boolean conditions need a value. It is inserted without
+                        // quotes.
                         if (combo_ParamValue1.Text == "")
                             throw (new Exception("Invalid Paramter"));
 
@@ -990,9 +1002,20 @@ namespace JalviVan.Data
                 if (combo_Param1.Text == "" || combo_Operator1.Text == "")
                     if (!checkBox_NPrinted.Checked && !checkBox_Printed.Checked && !checkBox_SortOrder.Checked)
                         throw (new Exception("Invalid Paramter"));
-            // Types outside string, number and date (Boolean or Byte[] with a comparison operator)
-            // match no branch and return an empty condition.
+            // Byte[] with a comparison operator matches no branch and returns an empty condition.
             return query;
+        }
+        /// <summary>
+        /// The operator and quoted value of a text condition: Like means "contains" ('%v%'),
+        /// Starting With is Like 'v%', any other operator is used as it is.
+        /// </summary>
+        private string TextCondition(string op, string data)
+        {
+            if (op == "Like")
+                return "Like '%" + data + "%'";
+            if (op == "Starting With")
+                return "Like '" + data + "%'";
+            return op + " '" + data + "'";
         }
         /// <summary>
         /// Handles the SelectedIndexChanged event of the combo_Param2 control.
@@ -1639,7 +1662,7 @@ cmb.Items.Add("Not Null");
             ">",
             ">=",
             "Null",
-            "Not null",
+            "Not Null",
             "Like",
             "Starting With"});
             this.combo_Operator4.Location = new System.Drawing.Point(179, 154);
@@ -1716,7 +1739,7 @@ cmb.Items.Add("Not Null");
             ">",
             ">=",
             "Null",
-            "Not null",
+            "Not Null",
             "Like",
             "Starting With"});
             this.combo_Operator3.Location = new System.Drawing.Point(179, 112);
@@ -1736,7 +1759,7 @@ cmb.Items.Add("Not Null");
             ">",
             ">=",
             "Null",
-            "Not null",
+            "Not Null",
             "Like",
             "Starting With"});
             this.combo_Operator2.Location = new System.Drawing.Point(179, 65);
@@ -1756,7 +1779,7 @@ cmb.Items.Add("Not Null");
             ">",
             ">=",
             "Null",
-            "Not null",
+            "Not Null",
             "Like",
             "Starting With"});
             this.combo_Operator1.Location = new System.Drawing.Point(179, 18);

@@ -823,7 +823,8 @@ namespace JalviVan.Data
 
         private void btn_RemoveAll_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in listView_Selected.Items)
+            // A copy is walked, because items are removed from the list on the way.
+            foreach (ListViewItem item in new System.Collections.ArrayList(listView_Selected.Items))
             {
                 listView_Selected.Items.Remove(item);
                 listView_Full.Items.Add(item);
@@ -836,7 +837,7 @@ namespace JalviVan.Data
 
         private void btn_SelectAll_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in listView_Full.Items)
+            foreach (ListViewItem item in new System.Collections.ArrayList(listView_Full.Items))
             {
                 listView_Full.Items.Remove(item);
                 listView_Selected.Items.Add(item);

@@ -27,7 +27,7 @@ namespace JalviVan.IO
         {
             BinaryFormatter bf = new BinaryFormatter();
 
-            FileStream fs = File.Open(fileName, FileMode.OpenOrCreate);
+            FileStream fs = File.Open(fileName, FileMode.Create);
             bf.Serialize(fs, doc);
             doc.FrontDocument.SetDirtyFlag(false);
             doc.BackDocument.SetDirtyFlag(false);

@@ -120,7 +120,7 @@ namespace JalviVan.Objects
 
             System.Drawing.Drawing2D.GraphicsState gstate;
             gstate = g.Save();
-            Rectangle r = base.GetNormalizedRectangle(Rectangle);
+            Rectangle r = GetNormalizedRectangle(Rectangle);
             L = Convert.ToInt32(r.Left);
             T = Convert.ToInt32(r.Top);
             B = Convert.ToInt32(r.Bottom);
@@ -382,7 +382,7 @@ namespace JalviVan.Objects
             Font myFont = new Font("Verdana", 10);
             String sDrawString = sNumeroComplet.Substring(0, 1) + " " + sNumeroComplet.Substring(1, 5) + "  " + sNumeroComplet.Substring(6, 5) + " " + sNumeroComplet.Substring(11, 1);
             g.DrawString(sDrawString, myFont, Brushes.Black, 36, bit.Height - 22);
-            g.DrawImage(bit ,base.GetNormalizedRectangle(Rectangle));
+            g.DrawImage(bit ,GetNormalizedRectangle(Rectangle));
 
         }
         #endregion

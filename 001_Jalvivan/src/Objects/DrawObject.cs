@@ -278,12 +278,12 @@ namespace JalviVan.Objects
 			brush.Dispose();
 		}
 		/// <summary>
-		/// A field-by-field copy that keeps Parent and the selection forwarding, because undo puts
-		/// clones back into the list by index without GraphicsList.PrepareObject. Structs, strings,
-		/// fonts and images are replaced, not changed, by the setters, so sharing them is safe;
-		/// a subclass copies what it changes in place.
+		/// A field-by-field copy that keeps every setting, Parent and the selection forwarding,
+		/// because undo puts clones back into the list by index without GraphicsList.PrepareObject.
+		/// The setters replace fonts, images and lists rather than change them, so the copy may
+		/// share them.
 		/// </summary>
-		public virtual object Clone()
+		public object Clone()
 		{
 			return MemberwiseClone();
 		}

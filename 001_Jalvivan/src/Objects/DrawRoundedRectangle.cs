@@ -408,7 +408,7 @@ namespace JalviVan.Objects
 			catch (Exception){}
 			try
 			{
-				PenWidth = info.GetInt32("PenWidth");
+				PenWidth = info.GetSingle("PenWidth");
 			}
 			catch (Exception){}
 			try

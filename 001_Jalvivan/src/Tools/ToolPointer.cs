@@ -221,17 +221,17 @@ namespace JalviVan.Tools
                                 {
                                     int num14 = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
                                     drawArea.Document.History.Do(new EditDrawObjectMemento(num14, selectedObject));
+                                    this.inMouseMove = true;
                                 }
-                                this.inMouseMove = true;
                                 selectedObject.Move(deltaX, deltaY);
                             }
                         }
                         else
                         {
-                            // Several objects are grouped into one compound undo step.
-                            // canEndMemento makes sure EndCompoundDo only runs after a matching
-                            // BeginCompoundDo from this event.
-                            if (!this.inMouseMove)
+                            // Several objects are grouped into one compound undo step, begun on
+                            // the first non-zero movement. canEndMemento makes sure EndCompoundDo
+                            // only runs after a matching BeginCompoundDo from this event.
+                            if (((deltaX != 0) | (deltaY != 0)) & !this.inMouseMove)
                             {
                                 drawArea.Document.History.BeginCompoundDo();
                                 this.canEndMemento = true;
@@ -259,6 +259,11 @@ namespace JalviVan.Tools
                         if (num12 == 1)
                         {
                             drawArea.Document.firstObject = drawArea.Document.Items.GetSelectedObject(0);
+                        }
+                        // Each arrow-key nudge is its own undo step, as no mouse-up follows it.
+                        if (this.forceTomove)
+                        {
+                            this.inMouseMove = false;
                         }
                         drawArea.Cursor = Cursors.SizeAll;
                         drawArea.Document.SetDirtyFlag(true);
@@ -342,7 +347,7 @@ namespace JalviVan.Tools
                 // resized.
                 editor2.Document.LoadingFromCard = true;
                 ((Form)editor2).ShowDialog();
-                drawArea.Size = new Size(Convert.ToInt32((double)((num * drawArea.Document.Width) * drawArea.Zoom)), Convert.ToInt32((double)((num * drawArea.Document.Height) * drawArea.Zoom)));
+                drawArea.Size = new Size(Convert.ToInt32((double)((num * (double)drawArea.Document.Width) * drawArea.Zoom)), Convert.ToInt32((double)((num * (double)drawArea.Document.Height) * drawArea.Zoom)));
                 drawArea.CallSetRulerBitmapNull();
                 editor2.Document.LoadingFromCard = false;
             }

@@ -208,7 +208,7 @@ namespace JalviVan.Objects.Editors
             DrawObject undoObject = (DrawObject)text.Clone();
             _position = (DrawText2.TextPosition)comboBox_Position.SelectedItem;
             // The box shows "[Column]" or today's date for those texts; it is not their own text.
-            if (textBox_Text.Enabled)
+            if (!checkBox_DataBound.Checked && !checkBox_TodaysDate.Checked)
                 text.Text = textBox_Text.Text;
             text.Font = _font;
             text.BackColor = colorEditor_Text.Color;
