@@ -20,12 +20,13 @@ namespace JalviVan.Objects.Editors
         }
 
         /// <summary>
-        /// For example, 10 mm gives 38 pixels, and setting 38 pixels gives 10.05 mm.
+        /// For example, 10 mm gives 38 pixels, and setting 38 pixels with two decimal places
+        /// gives 10.05 mm.
         /// </summary>
         public int Pixels
         {
             get { return Convert.ToInt32(Value * PixelsPerMM); }
-            set { Value = value / PixelsPerMM; }
+            set { Value = Math.Round(value / PixelsPerMM, DecimalPlaces); }
         }
     }
 }
