@@ -211,19 +211,19 @@ namespace JalviVan.Controls
                     if (index != -1)
                     {
                         DataSource.CustomQuery = DataSource.CustomQuery.Remove(index, 12);
-                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg1Value);
+                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg1Value.Replace("'", "''"));
                     }
                     index = DataSource.CustomQuery.IndexOf("<User Input>");
                     if (index != -1)
                     {
                         DataSource.CustomQuery = DataSource.CustomQuery.Remove(index, 12);
-                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg2Value);
+                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg2Value.Replace("'", "''"));
                     }
                     index = DataSource.CustomQuery.IndexOf("<User Input>");
                     if (index != -1)
                     {
                         DataSource.CustomQuery = DataSource.CustomQuery.Remove(index, 12);
-                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg3Value);
+                        DataSource.CustomQuery = DataSource.CustomQuery.Insert(index, userInput.Arg3Value.Replace("'", "''"));
                     }
                 }
                 else
@@ -384,13 +384,14 @@ namespace JalviVan.Controls
             }
 
             Commands["CloseDocument"].Enable();
+            this.btnClose.Enabled = true;
 
             if (Version == 2 || Version == 1 || Version == 0 || Version == 5)
             {
                 DispalyModeName.Invoke("Design Mode");
                 this.tTools.Enabled = true;
                 if (Version == 5)
-                    this.tTools.Items[9].Visible = false;
+                    this.toolStripButton_MagEncoding.Visible = false;
                 this.tZoom.Text = "100%";
                 this.EnableDisableTextFormatControls(true);
 

@@ -42,7 +42,7 @@ namespace JalviVan.Controls
             foreach (JalviVan.Objects.DrawObject drawObject in this.currentDocument_Front.Items)
                 this.currentDocument_Front.Items.PrepareObject(drawObject);
             foreach (JalviVan.Objects.DrawObject drawObject in this.currentDocument_Back.Items)
-                this.currentDocument_Front.Items.PrepareObject(drawObject);
+                this.currentDocument_Back.Items.PrepareObject(drawObject);
             // The binding direction depends on the card. An unbound card takes its settings from
             // the current data source. A bound card pushes its own settings into the data source.
             if (!IsDocumentDataBound())
@@ -672,7 +672,7 @@ namespace JalviVan.Controls
             if (subString == "")
                 registryKey = Registry.CurrentUser.CreateSubKey("Software\\WELLADEX Solutions\\RenreRo\\Settings");
             else
-                registryKey = Registry.CurrentUser.CreateSubKey("Software\\WELLADEX Solutions\\RenreRo\\Settings" + "\\" + subString);
+                registryKey = Registry.CurrentUser.CreateSubKey("Software\\WELLADEX Solutions\\RenreRo\\Settings" + "\\" + subString.TrimStart('\\'));
 
             registryKey.SetValue(keyName, value);
         }
@@ -754,7 +754,7 @@ namespace JalviVan.Controls
         /// <summary>
         /// Reloads the record list after an add or delete and keeps the active filter.
         /// </summary>
-        private void RefreshDataBase_AfterAddingData()
+        internal void RefreshDataBase_AfterAddingData()
         {
             JalviVan.Data.QueryClass query = new JalviVan.Data.QueryClass();
             try

@@ -113,8 +113,7 @@ namespace JalviVan.Controls
         {
             if (lstv_Employee.SelectedItems.Count > 0)
             {
-                if (CurrentDocument != null)
-                    if (CurrentDocument.DataSource != null)
+                if (CurrentDocument != null && CurrentDocument.DataSource != null)
                     {
                         // The first selected index becomes the record bound into the card, and the
                         // editor is refreshed so data-bound fields redraw with that record's

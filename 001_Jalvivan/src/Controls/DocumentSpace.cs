@@ -856,6 +856,9 @@ namespace JalviVan.Controls
             // ApplySettingsFromDataSource runs again.
             DataSource = new DataSource();
             DataSource.Version = version;
+            DataSource.Permissions = Permissions;
+            DataSource.UserLevel = UserLevel;
+            DataSource.KeyPresent = KeyPresent;
         }
 
         /// <summary>

@@ -64,6 +64,7 @@ namespace JalviVan.Core
         private int layoutIndex;
         private System.Drawing.Printing.PaperSize ps;
         private bool orientationChanged = false;
+        private bool openedFromCard;
         private Image.GetThumbnailImageAbort myCallback;
         private UndoRedo.DocumentPropertyList propertyObjList = new UndoRedo.DocumentPropertyList();
 
@@ -96,6 +97,7 @@ namespace JalviVan.Core
                 // Full Printer Page case needs it.
                 ps = GetDefaultPrinterPageSize();
                 if (this.Document == null) return;
+                openedFromCard = this.Document.LoadingFromCard;
 
                 orientationChanged = false;
                 firstTime = true;
@@ -317,7 +319,7 @@ namespace JalviVan.Core
                 this.Document.BackImage_Dummy = this.workingImg;
             }
 
-            if (this.Document.LoadingFromCard & this.Document.objectUpdated)
+            if (openedFromCard & this.Document.objectUpdated)
             {
 
                 this.Document.History.Do(new UndoRedo.InsertDocumentMemento());
@@ -354,6 +356,7 @@ namespace JalviVan.Core
                 }
                 Data.FrmQueryEditor dlg = new JalviVan.Data.FrmQueryEditor();
                 dlg.Document = this.Document;
+                dlg.DataSource = Document.DataSource;
                 if (dlg.ShowDialog() == DialogResult.OK)
                     tbQuery.Text = Document.DataSource.Query.ToString();
             }
@@ -543,12 +546,12 @@ namespace JalviVan.Core
                     if (layoutIndex == 0)
                     {
                         width = 59;
-                        height = 82.7M;
+                        height = 82.5M;
                     }
                     else if (layoutIndex == 1)
                     {
                         height = 59;
-                        width = 82.7M;
+                        width = 82.5M;
                     }
                     break;
                 case 8: //SwiftColor 89 x 140 mm
@@ -769,7 +772,7 @@ namespace JalviVan.Core
             btnSaveAs.Enabled = false;
 
 
-            if (this.Document.LoadingFromCard & this.Document.objectUpdated)
+            if (openedFromCard & this.Document.objectUpdated)
             {
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.Odbc;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Data;
@@ -243,8 +242,7 @@ namespace JalviVan.Employee
                 }
                 // A new record is shown by the control's own reload, the one that follows a delete.
                 if (mode != 1 && parent != null)
-                    typeof(DocumentSpace).GetMethod("RefreshDataBase_AfterAddingData", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                        .Invoke(parent, null);
+                    parent.RefreshDataBase_AfterAddingData();
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)

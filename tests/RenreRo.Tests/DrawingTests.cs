@@ -1,0 +1,524 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalviVan.Controls;
+using JalviVan.Core;
+using JalviVan.Objects;
+using Microsoft.Win32;
+using Xunit;
+
+namespace RenreRo.Tests
+{
+    /// <summary>
+    /// A DocumentSpace hosted as FrmMain hosts it (login off, administrator), with a new card made
+    /// through the New command and the card properties dialog. Its drawing area is worked with the
+    /// mouse events the control gets, in card units (the area's zoom is applied here).
+    /// </summary>
+    sealed class DrawingHost : IDisposable
+    {
+        public readonly Form Form = new Form { Size = new Size(1100, 800) };
+        public readonly DocumentSpace Space = new DocumentSpace { Dock = DockStyle.Fill };
+
+        public DrawingHost(int version, bool newCard = true)
+        {
+            Space.ShowHideStatusbar += s => { };
+            Space.DispalyModeName += s => { };
+            Space.SetFormCaption += s => { };
+            Space.SetVersion += s => { };
+            Space.MyTextEvent_temp += s => { };
+            Space.MyTextEvent_SelectedObject += s => { };
+            Space.LogoutEvent += () => { };
+            Form.Controls.Add(Space);
+            Space.ApplyLoginSettings(null, 0, true, version);
+            Form.Show();
+            if (newCard)
+            {
+                Ui.OnNextDialog(d => Ui.Find<Button>(d, "btOk").PerformClick());
+                Run("tNew");
+            }
+        }
+
+        public Document Doc { get { return Space.CurrentDocument; } }
+        public DrawArea Area { get { return Space.CurrentEditor.DrawArea; } }
+        public GraphicsList Items { get { return Doc.Items; } }
+
+        public T Field<T>(string name)
+        {
+            return (T)typeof(DocumentSpace).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Space);
+        }
+
+        /// <summary>Clicks a menu or tool-strip item of the space; it must be enabled.</summary>
+        public void Run(string item)
+        {
+            var i = Field<ToolStripItem>(item);
+            Assert.True(i.Enabled, item + " is disabled");
+            i.PerformClick();
+        }
+
+        /// <summary>Presses a ribbon button (shown as a button control named like the item).</summary>
+        public void Press(string button)
+        {
+            var b = Ui.Find<Button>(Space, button);
+            Assert.True(b.Enabled, button + " is disabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Picks a tool in the tool box as a click on its button does.</summary>
+        public void Tool(string name)
+        {
+            var box = Ui.Find<ToolBox>(Space, "tTools");
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new ToolStripItemClickedEventArgs(box.Items["tool" + name]) });
+        }
+
+        void Mouse(string what, MouseButtons button, int x, int y)
+        {
+            var e = new MouseEventArgs(button, 1, (int)(x * Area.Zoom), (int)(y * Area.Zoom), 0);
+            typeof(Control).GetMethod("On" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Area, new object[] { e });
+        }
+
+        /// <summary>Presses at the first point, moves through the others and releases at the last.</summary>
+        public void Drag(params int[] xy)
+        {
+            Mouse("MouseDown", MouseButtons.Left, xy[0], xy[1]);
+            for (int i = 0; i < xy.Length; i += 2)
+                Mouse("MouseMove", MouseButtons.Left, xy[i], xy[i + 1]);
+            Mouse("MouseUp", MouseButtons.Left, xy[xy.Length - 2], xy[xy.Length - 1]);
+        }
+
+        public void Click(int x, int y)
+        {
+            Drag(x, y);
+        }
+
+        public void RightClick(int x, int y)
+        {
+            Mouse("MouseDown", MouseButtons.Right, x, y);
+        }
+
+        public void KeyUp(Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Area, new object[] { new KeyEventArgs(key) });
+        }
+
+        /// <summary>Draws with the tool from one corner to the other and returns the new object.</summary>
+        public DrawObject Draw(string tool, int x1, int y1, int x2, int y2)
+        {
+            Tool(tool);
+            Drag(x1, y1, (x1 + x2) / 2, (y1 + y2) / 2, x2, y2);
+            Tool("ToolPointer");
+            return Items[0];
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+
+    public class DrawingTests
+    {
+        /// <summary>The object's own rectangle, before normalizing.</summary>
+        static Rectangle Raw(DrawObject o)
+        {
+            return (Rectangle)o.GetType().GetProperty("Rectangle").GetValue(o);
+        }
+
+        static Rectangle Bounds(DrawObject o)
+        {
+            return new Rectangle(new Point(o.GetObjectLeftTop()), o.GetObjectSize());
+        }
+
+        /// <summary>The rectangle tools add one selected, undoable object each, normalized on release.</summary>
+        [Fact]
+        public void RectangleAndRoundedRectangleToolsDrawTheirObjects()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                h.Tool("ToolRectangle");
+                h.Drag(20, 30, 70, 60, 120, 90);
+                var rect = h.Items[0];
+                Assert.IsType<DrawRectangle>(rect);
+                Assert.Equal(new Rectangle(20, 30, 100, 60), Bounds(rect));
+                Assert.True(rect.Selected);
+
+                // Dragged up and left from the press point: the release normalizes it.
+                h.Tool("ToolRoundCornerRectangle");
+                h.Drag(200, 150, 170, 120, 150, 100);
+                var rounded = h.Items[0];
+                Assert.Equal("DrawRoundedRectangle", rounded.GetType().Name);
+                Assert.Equal(new Rectangle(150, 100, 50, 50), Raw(rounded));
+                Assert.True(rounded.Selected);
+                Assert.False(rect.Selected);
+                Assert.Equal(2, h.Items.Count);
+
+                h.Run("tUndo");
+                Assert.Same(rect, h.Items.Single());
+            }
+        }
+
+        /// <summary>Pointer: click selects, a body drag moves, a handle drag resizes, the band selects what it touches.</summary>
+        [Fact]
+        public void PointerSelectsMovesResizesAndBandSelects()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                var a = h.Draw("ToolRectangle", 20, 20, 80, 60);
+                var b = h.Draw("ToolRoundCornerRectangle", 150, 100, 200, 150);
+
+                h.Click(280, 190);
+                Assert.Equal(0, h.Items.SelectionCount);
+                h.Click(40, 30);
+                Assert.Equal(new[] { a }, h.Doc.GetSelectedObjects());
+
+                h.Drag(40, 30, 45, 40, 50, 45);
+                Assert.Equal(new Rectangle(30, 35, 60, 40), Bounds(a));
+
+                // Handle 5 (bottom-right) grows it; handle 1 dragged past the opposite corner flips it.
+                h.Drag(90, 75, 100, 85, 110, 95);
+                Assert.Equal(new Rectangle(30, 35, 80, 60), Bounds(a));
+                h.Drag(30, 35, 130, 115);
+                Assert.Equal(new Rectangle(110, 95, 20, 20), Raw(a));
+
+                h.Drag(5, 5, 100, 100, 300, 190);
+                Assert.Equal(2, h.Items.SelectionCount);
+                h.Drag(300, 190, 140, 98);
+                Assert.Equal(new[] { b }, h.Doc.GetSelectedObjects());
+            }
+        }
+
+        /// <summary>Undo and redo walk back and forth over add, move, nudges, resize and delete, one step each.</summary>
+        [Fact]
+        public void UndoAndRedoOfAddMoveResizeDelete()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                h.Draw("ToolRectangle", 20, 20, 80, 60);
+                h.Click(40, 30);
+                // The first move event has no delta (the press point itself): the drag is still one step.
+                h.Drag(40, 30, 40, 30, 60, 50);
+                h.KeyUp(Keys.Right);
+                h.KeyUp(Keys.Right);
+                h.Drag(60, 50, 70, 55);
+                h.Drag(112, 85, 120, 100);
+                var states = new List<Rectangle> { new Rectangle(20, 20, 60, 40), new Rectangle(40, 40, 60, 40), new Rectangle(41, 40, 60, 40),
+                    new Rectangle(42, 40, 60, 40), new Rectangle(52, 45, 60, 40), new Rectangle(52, 45, 68, 55) };
+                Assert.Equal(states.Last(), Bounds(h.Items[0]));
+                h.Click(60, 50);
+                h.Run("tDelete");
+                Assert.Empty(h.Items);
+
+                for (int i = states.Count - 1; i >= 0; i--)
+                {
+                    h.Run("tUndo");
+                    Assert.Equal(states[i], Bounds(h.Items.Single()));
+                }
+                h.Run("tUndo");
+                Assert.Empty(h.Items);
+                Assert.False(h.Field<ToolStripItem>("tUndo").Enabled);
+
+                foreach (var state in states)
+                {
+                    h.Run("tRedo");
+                    Assert.Equal(state, Bounds(h.Items.Single()));
+                }
+                h.Run("tRedo");
+                Assert.Empty(h.Items);
+                Assert.False(h.Field<ToolStripItem>("tRedo").Enabled);
+            }
+        }
+
+        /// <summary>Copy, paste, duplicate, cut, select all and delete through their commands.</summary>
+        [Fact]
+        public void ClipboardCommandsSelectAllAndDelete()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                var a = h.Draw("ToolRectangle", 20, 20, 80, 60);
+                var b = h.Draw("ToolRoundCornerRectangle", 150, 140, 200, 190);
+                h.Click(40, 30);
+                h.Run("tCopy");
+                h.Run("tPaste");
+                Assert.Equal(3, h.Items.Count);
+                Assert.Equal(new Rectangle(40, 40, 60, 40), Bounds(h.Items[0]));
+                Assert.Equal(new Rectangle(20, 20, 60, 40), Bounds(a));
+
+                // A copy that would leave the card is put at (5, 5).
+                h.Click(300, 195);
+                h.Click(160, 150);
+                h.Run("toolStripMenuItem_Duplicate");
+                Assert.Equal(4, h.Items.Count);
+                Assert.Equal("DrawRoundedRectangle", h.Items[0].GetType().Name);
+                Assert.Equal(new Rectangle(5, 5, 50, 50), Bounds(h.Items[0]));
+                Assert.Equal(new Rectangle(150, 140, 50, 50), Bounds(b));
+
+                h.Click(300, 195);
+                h.Click(70, 30);
+                h.Run("tCut");
+                Assert.DoesNotContain(a, h.Items);
+                Assert.Equal(3, h.Items.Count);
+                h.Run("tPaste");
+                Assert.Equal(4, h.Items.Count);
+                Assert.IsType<DrawRectangle>(h.Items[0]);
+                Assert.Equal(new Rectangle(40, 40, 60, 40), Bounds(h.Items[0]));
+
+                h.Run("mselectAll");
+                Assert.Equal(4, h.Items.SelectionCount);
+                h.Run("tDelete");
+                Assert.Empty(h.Items);
+                h.Run("tUndo");
+                Assert.Equal(4, h.Items.Count);
+            }
+        }
+
+        static DrawObject[] ThreeSelected(DrawingHost h)
+        {
+            var a = h.Draw("ToolRectangle", 20, 20, 80, 60);
+            var b = h.Draw("ToolRoundCornerRectangle", 100, 60, 140, 90);
+            var c = h.Draw("ToolRectangle", 200, 120, 250, 140);
+            h.Click(300, 195);
+            h.Run("mselectAll");
+            return new[] { a, b, c };
+        }
+
+        /// <summary>Each align moves the selection to the reference (the front object when none was clicked first); undo puts it back.</summary>
+        [Fact]
+        public void AlignCommandsLineUpWithTheReference()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                ThreeSelected(h);
+                var before = h.Items.Select(Bounds).ToList();
+                var aligns = new (string item, Func<Rectangle, int> edge)[]
+                {
+                    ("alignLeftToolStripMenuItem", r => r.Left), ("alignRightToolStripMenuItem", r => r.Right),
+                    ("alignTopToolStripMenuItem", r => r.Top), ("alignButtomToolStripMenuItem", r => r.Bottom),
+                    ("alignHorizantlyCenterToolStripMenuItem", r => r.Left + r.Width / 2), ("alignVerticallyCenterToolStripMenuItem", r => r.Top + r.Height / 2),
+                };
+                foreach (var align in aligns)
+                {
+                    h.Run(align.item);
+                    Assert.All(h.Items, o => Assert.Equal(align.edge(before[0]), align.edge(Bounds(o))));
+                    Assert.All(h.Items.Select((o, i) => (o, i)), x => Assert.Equal(before[x.i].Size, Bounds(x.o).Size));
+                    h.Run("tUndo");
+                    Assert.Equal(before, h.Items.Select(Bounds).ToList());
+                    // Undo puts copies in the list, so the reference is taken afresh.
+                    h.Click(300, 195);
+                    h.Run("mselectAll");
+                }
+            }
+        }
+
+        /// <summary>The size commands: to widest/narrowest/tallest/shortest, and same width/height/size as the reference.</summary>
+        [Fact]
+        public void SizeCommandsMatchSizes()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                ThreeSelected(h);
+                var before = h.Items.Select(Bounds).ToList();
+                // c (front, the reference) is 50 x 20, b 40 x 30, a 60 x 40.
+                var sizes = new (Action run, Size size)[]
+                {
+                    (() => h.Run("toWidestToolStripMenuItem"), new Size(60, 0)), (() => h.Run("toNarrowestToolStripMenuItem"), new Size(40, 0)),
+                    (() => h.Run("sameHeightToolStripMenuItem"), new Size(0, 40)), (() => h.Run("sameWidthToolStripMenuItem"), new Size(0, 20)),
+                    (() => h.Press("btnHome_SameWidth"), new Size(50, 0)), (() => h.Press("btnHome_SameHeight"), new Size(0, 20)),
+                    (() => h.Press("btnHome_SameSize"), new Size(50, 20)),
+                };
+                foreach (var size in sizes)
+                {
+                    size.run();
+                    for (int i = 0; i < before.Count; i++)
+                    {
+                        var r = Bounds(h.Items[i]);
+                        Assert.Equal(before[i].Location, r.Location);
+                        Assert.Equal(size.size.Width == 0 ? before[i].Width : size.size.Width, r.Width);
+                        Assert.Equal(size.size.Height == 0 ? before[i].Height : size.size.Height, r.Height);
+                    }
+                    h.Run("tUndo");
+                    Assert.Equal(before, h.Items.Select(Bounds).ToList());
+                    // Undo puts copies in the list, so the reference is taken afresh.
+                    h.Click(300, 195);
+                    h.Run("mselectAll");
+                }
+            }
+        }
+
+        /// <summary>Bring to front puts the selection at the top of the list, send to back at the end; undo restores the order.</summary>
+        [Fact]
+        public void BringToFrontAndSendToBack()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                var o = ThreeSelected(h);
+                h.Click(300, 195);
+                h.Click(40, 30);
+                h.Run("tBringToFront");
+                Assert.Equal(new[] { o[0], o[2], o[1] }, h.Items.ToArray());
+                h.Click(300, 195);
+                h.Click(40, 30);
+                h.Run("tSendToBack");
+                Assert.Equal(new[] { o[2], o[1], o[0] }, h.Items.ToArray());
+                h.Run("tUndo");
+                Assert.Equal(new[] { Bounds(o[0]), Bounds(o[2]), Bounds(o[1]) }, h.Items.Select(Bounds).ToArray());
+            }
+        }
+
+        /// <summary>A locked object ignores drags and handles; unlocking frees it; both are undoable.</summary>
+        [Fact]
+        public void LockAndUnlockFromTheObjectMenu()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                var a = h.Draw("ToolRectangle", 20, 20, 80, 60);
+                h.RightClick(40, 30);
+                Assert.False(h.Field<ToolStripMenuItem>("lockToolStripMenuItem").Checked);
+                h.Run("lockToolStripMenuItem");
+                Assert.True(a.IsLocked());
+
+                h.Drag(40, 30, 60, 50);
+                h.Drag(80, 60, 100, 90);
+                Assert.Equal(new Rectangle(20, 20, 60, 40), Bounds(a));
+
+                h.RightClick(40, 30);
+                Assert.True(h.Field<ToolStripMenuItem>("lockToolStripMenuItem").Checked);
+                h.Run("lockToolStripMenuItem");
+                Assert.False(a.IsLocked());
+                h.Drag(40, 30, 60, 50);
+                Assert.Equal(new Rectangle(40, 40, 60, 40), Bounds(h.Items[0]));
+
+                h.Run("tUndo");
+                h.Run("tUndo");
+                Assert.True(h.Items[0].IsLocked());
+                h.Run("tUndo");
+                Assert.False(h.Items[0].IsLocked());
+            }
+        }
+
+        /// <summary>
+        /// A two-sided card with every kind of object saved with Save As and opened again (as from
+        /// the recent-files list) in a new space: same objects, sizes and settings, printer included.
+        /// </summary>
+        [Fact]
+        public void TwoSidedCardSavesToSidAndOpensTheSame()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "renrero-draw-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var file = Path.Combine(dir, "card.sid");
+            const string mruKey = @"Software\WELLADEX Solutions\RenreRo\Settings\MRU";
+            Dictionary<string, object> mruBefore;
+            using (var mru = Registry.CurrentUser.CreateSubKey(mruKey))
+                mruBefore = mru.GetValueNames().ToDictionary(n => n, n => mru.GetValue(n));
+            try
+            {
+                using (var h = new DrawingHost(2))
+                {
+                    var rounded = h.Draw("ToolRoundCornerRectangle", 10, 10, 60, 40);
+                    rounded.PenWidth = 2.5f;
+                    rounded.FillColor = Color.Gold;
+                    h.Draw("ToolText", 70, 10, 150, 30);
+                    ((DrawText2)h.Items[0]).Text = "Jane Doe";
+                    h.Draw("ToolImage", 10, 50, 60, 110);
+                    var extra = h.Draw("ToolImage", 100, 100, 300, 190);
+                    var front = h.Doc;
+                    front.DocumentPageSettings.Landscape = true;
+                    front.DocumentPageSettings.Margins = new Margins(10, 20, 30, 40);
+
+                    h.Run("toolStripButton_Back");
+                    Assert.NotSame(front, h.Doc);
+                    h.Draw("ToolRectangle", 20, 20, 120, 60);
+                    h.Draw("Tool2DBarcode", 150, 20, 200, 70);
+                    h.Draw("ToolText", 20, 100, 100, 120);
+                    var back = h.Doc;
+
+                    Ui.OnNextDialog(d =>
+                    {
+                        d.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = file;
+                        d.Controls.OfType<Button>().Single(c => c.Text == "Save").PerformClick();
+                    });
+                    h.Run("tSaveAs");
+                    Assert.True(File.Exists(file));
+
+                    // Saved again over the longer file: nothing of the old one stays behind.
+                    var length = new FileInfo(file).Length;
+                    h.Run("tFlipCard_Front");
+                    h.Click(250, 150);
+                    h.Run("tDelete");
+                    Assert.DoesNotContain(extra, front.Items);
+                    h.Run("tSave");
+                    Assert.True(new FileInfo(file).Length < length);
+
+                    using (var o = new DrawingHost(2, false))
+                    {
+                        o.Space.OpenMRUFile(file);
+                        Assert.Equal(front.Width, o.Doc.Width);
+                        Assert.Equal(85.7m, o.Doc.Width);
+                        Assert.Equal(front.Height, o.Doc.Height);
+                        Same(front, o.Doc);
+                        var printer = o.Doc.DocumentPrinterSettings.PrinterName;
+                        Assert.Equal("PDF", printer);
+                        Assert.True(o.Doc.DocumentPageSettings.Landscape);
+                        Assert.Equal(new Margins(10, 20, 30, 40), o.Doc.DocumentPageSettings.Margins);
+                        Assert.Equal(front.DocumentPageSettings.PaperSize.PaperName, o.Doc.DocumentPageSettings.PaperSize.PaperName);
+                        var r = o.Items[2];
+                        Assert.Equal(2.5f, r.PenWidth);
+                        Assert.Equal(Color.Gold.ToArgb(), r.FillColor.ToArgb());
+                        Assert.Equal("Jane Doe", ((DrawText2)o.Items[1]).Text);
+
+                        o.Run("toolStripButton_Back");
+                        Assert.Equal(1, o.Doc.DocumentNumber);
+                        Same(back, o.Doc);
+                        Assert.Equal(((Draw2DBarcode)back.Items[1]).Value, ((Draw2DBarcode)o.Items[1]).Value);
+                        Assert.All(o.Items, x => Assert.Same(o.Items, x.Parent));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+                using (var mru = Registry.CurrentUser.CreateSubKey(mruKey))
+                {
+                    foreach (var n in mru.GetValueNames())
+                        if (!mruBefore.ContainsKey(n))
+                            mru.DeleteValue(n);
+                    foreach (var v in mruBefore)
+                        mru.SetValue(v.Key, v.Value);
+                }
+            }
+        }
+
+        /// <summary>A file that is no card is refused with a message and opens nothing.</summary>
+        [Fact]
+        public void OpeningAFileThatIsNoCardIsRefused()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "not a card");
+                using (var h = new DrawingHost(2, false))
+                {
+                    var asked = Ui.Press("OK");
+                    h.Space.OpenMRUFile(file);
+                    Assert.Equal("Invalid Format", asked.Text);
+                    Assert.Null(h.Space.CurrentDocument);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        static void Same(Document saved, Document opened)
+        {
+            Assert.Equal(saved.Name, opened.Name);
+            Assert.Equal(saved.Items.Select(x => x.GetType()), opened.Items.Select(x => x.GetType()));
+            Assert.Equal(saved.Items.Select(Bounds), opened.Items.Select(Bounds));
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace RenreRo.Tests
+{
+    /// <summary>
+    /// Magnetic encoding: the printer's encoder chosen in frmPrinterEncAssoctn (Custom, set up in
+    /// frmCustomEncoderSetup), the back side's track settings from frmMagEncoding, and the encoder
+    /// stand-in's track string printed with the card.
+    /// </summary>
+    public class PrintingEncodingTests
+    {
+        const string Association = @"Software\Brarivo Modern Systems\OnyxBuilder\PrinterAssociation\PDF";
+
+        [Fact]
+        public void EncodesTheBackTracksThroughThePrintersCustomEncoder()
+        {
+            string customEnc = Path.Combine(Path.GetDirectoryName(typeof(JalviVan.Printing.frmPrinterEncAssoctn).Assembly.Location), "Custom.enc");
+            bool hadAssociation = Registry.LocalMachine.OpenSubKey(Association) != null;
+            bool hadCustomEnc = File.Exists(customEnc);
+            string[] pdfs = new string[0];
+            using (var card = new PrintingCard(2))
+            {
+                try
+                {
+                    Ui.OnNextDialog(f =>
+                    {
+                        Ui.Find<ComboBox>(f, "cbPrinters").Text = "PDF";
+                        Ui.Find<ListBox>(f, "listBox_Encoders").SelectedIndex = 8;
+                        Ui.OnNextDialog(setup =>
+                        {
+                            Ui.Find<TextBox>(setup, "txt_Track1StartString").Text = "%";
+                            Ui.Find<TextBox>(setup, "txt_Track1EndString").Text = "?";
+                            Ui.Find<Button>(setup, "btn_OK").PerformClick();
+                        });
+                        Ui.Find<Button>(f, "btn_Setup").PerformClick();
+                        Ui.Find<Button>(f, "btnOK").PerformClick();
+                    });
+                    card.Click("mPrinterEncoderSetup");
+                    Assert.Equal("6", Registry.LocalMachine.OpenSubKey(Association).GetValue("MagStripe"));
+
+                    Ui.OnNextDialog(f =>
+                    {
+                        Ui.Find<CheckBox>(f, "chk_UseEncoding").Checked = true;
+                        Ui.Find<CheckBox>(f, "chk_Track1").Checked = true;
+                        Ui.Find<RadioButton>(f, "rb_Text1").Checked = true;
+                        Ui.Find<TextBox>(f, "txt_Track1").Text = "ANNA12345";
+                        Ui.Find<Button>(f, "btn_OK").PerformClick();
+                    });
+                    card.Click("mMagEncode");
+                    Assert.True(card.Back.UseEncoding && card.Back.UseTrack1Encoding);
+
+                    var before = PrintingCard.Pdfs();
+                    card.Print("tPrint", f =>
+                    {
+                        Ui.Find<CheckBox>(f, "checkBox_Encode").Checked = true;
+                        Ui.Find<Button>(f, "btPrint").PerformClick();
+                    });
+                    pdfs = PrintingCard.NewPdfs(before);
+                    Assert.Contains("%ANNA12345?", PrintingCard.PdfPages(pdfs[0])[0]);
+                }
+                finally
+                {
+                    PrintingCard.Delete(pdfs);
+                    if (!hadAssociation)
+                        Registry.LocalMachine.DeleteSubKeyTree(Association, false);
+                    if (!hadCustomEnc)
+                        File.Delete(customEnc);
+                }
+            }
+        }
+    }
+}
