@@ -86,7 +86,7 @@ namespace RenreRo.Tests
             }
         }
 
-        static List<string> Rows(string sql)
+        internal static List<string> Rows(string sql)
         {
             var rows = new List<string>();
             using (var cn = new OdbcConnection("DSN=" + Dsn))
@@ -101,7 +101,7 @@ namespace RenreRo.Tests
         }
 
         /// <summary>Print status as the test database starts with it.</summary>
-        static void RestorePrintStatus()
+        internal static void RestorePrintStatus()
         {
             Exec("UPDATE employee SET pstatus = CASE WHEN emp_id = 2 THEN '1' ELSE '0' END, pdate = CASE WHEN emp_id = 2 THEN DATE '2024-03-01' END");
         }
@@ -111,8 +111,13 @@ namespace RenreRo.Tests
             Ui.Find<Button>(root, button).PerformClick();
         }
 
-        /// <summary>Presses a ribbon button of the side bar, opening the side-bar panel that holds it first.</summary>
         void Ribbon(string name)
+        {
+            Ribbon(space, name);
+        }
+
+        /// <summary>Presses a ribbon button of the side bar, opening the side-bar panel that holds it first.</summary>
+        internal static void Ribbon(DocumentSpace space, string name)
         {
             var button = Ui.Find<Button>(space, name);
             var bar = Ui.Find<DevComponents.DotNetBar.SideBar>(space, "sideBar1");
@@ -194,11 +199,16 @@ namespace RenreRo.Tests
             Click(wizard, "btn_Next");
         }
 
+        void Import(bool printStatus)
+        {
+            Import(space, printStatus);
+        }
+
         /// <summary>
         /// "Import Wizard": the DSN, table employee, all fields, emp_id as unique key and, when
         /// asked, pdate/pstatus as the print-status columns.
         /// </summary>
-        void Import(bool printStatus)
+        internal static void Import(DocumentSpace space, bool printStatus)
         {
             Ui.OnNextDialog(wizard =>
             {
@@ -218,7 +228,7 @@ namespace RenreRo.Tests
                 Ui.Find<CheckBox>(wizard, "checkBox_UniqueKey").Checked = true;
                 Click(wizard, "btn_Finish");
             });
-            Ribbon("btnImportData");
+            Ribbon(space, "btnImportData");
         }
 
         #endregion

@@ -537,11 +537,15 @@ namespace RenreRo.Tests
         }
 
         [Fact]
-        public void NewCardInTheBasicEditionHidesTheMagEncodingTool()
+        public void NewCardInTheBasicEditionTakesItsOwnSizeListAndHidesTheMagEncodingTool()
         {
             Start(5);
+            space.ApplyLoginSettings(null, 0, false, 5);
             NewCard();
             Assert.Equal("Front", space.CurrentDocument.Name);
+            // The third of the basic edition's three sizes is CR-80 Lip Seal.
+            Assert.Equal(48M, space.CurrentDocument.Width);
+            Assert.Equal(80M, space.CurrentDocument.Height);
             Assert.False(Item("toolStripButton_MagEncoding").Visible);
             Assert.True(Item("toolSwitchMode").Visible);
         }

@@ -290,7 +290,7 @@ namespace JalviVan.Core
             }
               
             // Index 1 is Full Printer Page in the eleven-item list.
-            if (this.comboBox2.SelectedIndex == 1)
+            if (SizeIndex == 1)
                 this.Document.UseFullPrinterPage = true;
             else this.Document.UseFullPrinterPage = false;
 
@@ -436,6 +436,18 @@ namespace JalviVan.Core
 
 
 
+        /// <summary>
+        /// The chosen size as its index in the eleven-item list; version 5's list holds its items 2-4.
+        /// </summary>
+        private int SizeIndex
+        {
+            get
+            {
+                int index = this.comboBox2.SelectedIndex;
+                return index >= 0 && this.Document.DataSource != null && this.Document.DataSource.Version == 5 ? index + 2 : index;
+            }
+        }
+
         private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // PaperSize reports its width and height in hundredths of an inch, and 0.254 converts
@@ -443,7 +455,7 @@ namespace JalviVan.Core
             double dim = 0.254;
             // The case numbers follow the order of the eleven-item list built in Load. Case 1
             // relies on ps already being filled.
-            switch (this.comboBox2.SelectedIndex)
+            switch (SizeIndex)
             {
                 case 0: //Custom size
                    

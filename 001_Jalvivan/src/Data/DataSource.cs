@@ -932,7 +932,14 @@ namespace JalviVan.Data
         /// </summary>
         public Bitmap GetPhoto(string column)
         {
-            byte[] bytes = GetObject(column, currentRecord) as byte[];
+            return ToImage(GetObject(column, currentRecord) as byte[]);
+        }
+
+        /// <summary>
+        /// A picture read from a binary column's bytes, or null when they hold none.
+        /// </summary>
+        internal static Bitmap ToImage(byte[] bytes)
+        {
             if (bytes == null || bytes.Length == 0)
                 return null;
             try

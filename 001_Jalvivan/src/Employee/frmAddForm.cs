@@ -135,27 +135,11 @@ namespace JalviVan.Employee
                         Control input = panel_Fields.Controls[r.GetName(i)];
                         object value = r.GetValue(i);
                         if (input is PictureBox)
-                            ((PictureBox)input).Image = ToImage(value as byte[]);
+                            ((PictureBox)input).Image = DataSource.ToImage(value as byte[]);
                         else if (input != null)
                             input.Text = DataSource.ToText(value);
                     }
                 }
-            }
-        }
-
-        private static Image ToImage(byte[] bytes)
-        {
-            if (bytes == null || bytes.Length == 0)
-                return null;
-            try
-            {
-                using (MemoryStream ms = new MemoryStream(bytes))
-                using (Image img = Image.FromStream(ms))
-                    return new Bitmap(img);
-            }
-            catch (Exception)
-            {
-                return null;
             }
         }
 
@@ -175,7 +159,7 @@ namespace JalviVan.Employee
         /// </summary>
         private void SetPhoto(PictureBox picture, byte[] bytes)
         {
-            Image img = ToImage(bytes);
+            Image img = DataSource.ToImage(bytes);
             if (img == null)
             {
                 MessageBox.Show("The file is not a picture", "Data", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -100,7 +100,7 @@ namespace Jalvivan.UserManagement
 			}
 			finally
 			{
-				cmdForm.Connection.Close();
+				cmdForm.Connection?.Close();
 				cls_ODBC.cn.Close();
 			}
 			return delSuccess;
