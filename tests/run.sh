@@ -45,8 +45,16 @@ port=$(sed -n 's|.*key="RenreRoServiceLink" value="http://127.0.0.1:\([0-9]*\)/.
 mono stubs/ActivationServer/bin/Debug/net48/ActivationServer.exe $port >/tmp/renrero-activation.log 2>&1 & actpid=$!
 stops="$stops kill $actpid; wait $actpid 2>/dev/null;"
 for i in $(seq 50); do grep -q listening /tmp/renrero-activation.log && break; sleep 0.2; done
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-  tests/RenreRo.Tests/bin/Debug/net48/RenreRo.Tests.dll -noshadow -parallel none "$@" | tee /tmp/renrero-tests.log
-rc=${PIPESTATUS[0]}
+runtests() {
+  xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+    tests/RenreRo.Tests/bin/Debug/net48/RenreRo.Tests.dll -noshadow -parallel none "$@" | tee /tmp/renrero-tests.log
+  rc=${PIPESTATUS[0]}
+}
+runtests "$@"
+# A crash of the Mono runtime itself (no verdict of the tests) gets one more run; failures do not.
+if [ $rc -ge 128 ] && ! grep -q "Total: " /tmp/renrero-tests.log; then
+  echo "mono ended with $rc before the tests finished; running them once more"
+  runtests "$@"
+fi
 awk '/Total: /{gsub(",","");t=$3;f=$7+$5;s=$9} END{if(t!="")print "tests: " t-f-s " passed, " f " failed, " s " skipped"}' /tmp/renrero-tests.log
 exit $rc

@@ -37,7 +37,10 @@ namespace RenreRo.Tests
                 var both = PrintingCard.NewPdfs(back.Concat(front).Concat(before).ToArray());
                 try
                 {
-                    // Mono's PostScript output clips the start of a text object's line, so only its end is compared.
+                    // libgdiplus (Mono 6.8) prints a string at its coordinates taken as points, but clips it
+                    // to its layout box taken in 1/100 inch as it should; a text object lays its box out
+                    // centred on the origin, so the text lands left of the box and its start is clipped.
+                    // Only the end of the line is compared.
                     Assert.Equal(new[] { "FRONT" }, PrintingCard.PdfPages(front[0]).Select(Last));
                     Assert.Equal(new[] { "BACK" }, PrintingCard.PdfPages(back[0]).Select(Last));
                     Assert.Equal(new[] { "FRONT", "BACK" }, PrintingCard.PdfPages(both[0]).Select(Last));

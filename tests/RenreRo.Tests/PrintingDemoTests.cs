@@ -29,8 +29,8 @@ namespace RenreRo.Tests
                 {
                     Assert.Single(pdfs);
                     string page = PrintingCard.PdfPages(pdfs[0])[0];
-                    // The two "Demo" labels; Mono leaves out the strip's line "RenreRo Demo Version",
-                    // whose 17 pt font is taller than the 25-unit strip.
+                    // The two "Demo" labels. The strip's line "RenreRo Demo Version" is clipped away on
+                    // Mono: libgdiplus prints it 0.28 of its y lower than its clip box (see PrintingCardTests).
                     Assert.Equal(2, page.Split(' ', '\n').Count(w => w == "Demo"));
                 }
                 finally

@@ -22,7 +22,7 @@ namespace RenreRo.Tests
             var name = card.AddText(card.Front, "");
             name.ColumnName = "first_name";
             name.DataBound = true;
-            // Centred: libgdiplus places a printed string left of its clip box by 0.28 of the
+            // Centred: libgdiplus prints a text object's string left of its clip box by 0.28 of the
             // box's half width (see PrintingCardTests), which cuts the start of a left-aligned name.
             name.Position = JalviVan.Objects.DrawText2.TextPosition.CenterCentre;
             card.Click("toolSwitchMode");
