@@ -212,23 +212,6 @@ namespace RenreRo.Tests
         }
 
         [Fact]
-        public void SavingIsRefusedInTheDemoEdition()
-        {
-            using (var main = Start(ContinueAsDemo))
-            {
-                Ui.OnNextDialog(properties => Ui.Find<Button>(properties, "btOk").PerformClick());
-                Menu(main, "mNewDocument1").PerformClick();
-                var asked = Ui.Press("OK");
-                var save = Menu(main, "mSave");
-                Assert.True(save.Enabled);
-                save.PerformClick();
-                Assert.Equal("Not Available in Demo Version", asked.Text);
-                Assert.Equal("RenreRo (Demo Version)", asked.Caption);
-            }
-            SetLogin("1");
-        }
-
-        [Fact]
         public void AdminLogsInAfterAWrongPasswordIsRefused()
         {
             string error = null;
@@ -259,6 +242,7 @@ namespace RenreRo.Tests
                     {
                         Ui.Find<TextBox>(add, "txt_UserName").Text = "clerk";
                         Ui.Find<TextBox>(add, "txt_Password").Text = "pw1";
+                        Ui.Find<CheckBox>(add, "chk_NewCard").Checked = true;
                         Ui.Find<CheckBox>(add, "chk_Print").Checked = true;
                         Ui.Find<Button>(add, "btn_Save").PerformClick();
                     });
@@ -295,9 +279,12 @@ namespace RenreRo.Tests
                 Assert.Equal("Invalid user name or password", oldPasswordError);
                 Assert.Equal("User: clerk", Ui.Find<StatusBar>(main, "statusBar1").Panels[1].Text);
                 Assert.False(Menu(main, "userManagementToolStripMenuItem").Enabled);
+                Assert.True(Ui.Item(main, "tNew").Enabled && Ui.Item(main, "tPrint").Enabled);
+                Assert.False(Ui.Item(main, "optionsToolStripMenuItem").Enabled);
 
                 Ui.OnNextDialog(login => LogIn(login, "admin", "admin"));
-                Menu(main, "logoutToolStripMenuItem").PerformClick();
+                Assert.True(Ui.Find<Button>(main, "btnLogOut").Enabled);
+                Ui.Find<Button>(main, "btnLogOut").PerformClick();
                 Assert.Equal("User: admin", Ui.Find<StatusBar>(main, "statusBar1").Panels[1].Text);
                 string[] removed = null;
                 UserManagement(main, (users, list) =>

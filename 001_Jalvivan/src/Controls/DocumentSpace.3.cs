@@ -469,7 +469,10 @@ namespace JalviVan.Controls
             MyAppPath = Path.GetDirectoryName(Application.ExecutablePath);
             IniFile key = new IniFile(MyAppPath + "\\DBConfig.ini");
             if (key.IniReadValue("Info", "Login") == "1")
+            {
                 this.logoutToolStripMenuItem.Enabled = true;
+                this.btnLogOut.Enabled = true;
+            }
         }
 
         public void SetControlViewONRole()
@@ -485,7 +488,11 @@ namespace JalviVan.Controls
                     SetDefault_Admin(true);
                     enableDisableProperties = true;
                 }
-                else ShowHideLogoutbutton();
+                else
+                {
+                    ShowHideLogoutbutton();
+                    foreach (string permission in DataSource.Permissions) EnableDisableControl(permission);
+                }
             }
         }
 
