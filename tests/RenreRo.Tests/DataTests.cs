@@ -374,6 +374,52 @@ namespace RenreRo.Tests
         }
 
         [Fact]
+        public void CardStatusFilterAppliesToAllOrConditionsAndAnEditedSortedQueryKeepsItsSort()
+        {
+            Import(true);
+            // last_name = 'Berg' OR first_name = 'Brian', not printed, by emp_id descending:
+            // Brian is printed, so only Anna is listed.
+            Ui.OnNextDialog(editor =>
+            {
+                Choose(Ui.Find<ComboBox>(editor, "combo_Param1"), "last_name");
+                Choose(Ui.Find<ComboBox>(editor, "combo_Operator1"), "=");
+                Ui.Find<ComboBox>(editor, "combo_ParamValue1").Text = "Berg";
+                Choose(Ui.Find<ComboBox>(editor, "combo_Param2"), "first_name");
+                Choose(Ui.Find<ComboBox>(editor, "combo_Rel1"), "OR");
+                Choose(Ui.Find<ComboBox>(editor, "combo_Operator2"), "=");
+                Ui.Find<ComboBox>(editor, "combo_ParamValue2").Text = "Brian";
+                Ui.Find<CheckBox>(editor, "checkBox_NPrinted").Checked = true;
+                Ui.Find<CheckBox>(editor, "checkBox_SortOrder").Checked = true;
+                Choose(Ui.Find<ComboBox>(editor, "cmb_SortField"), "emp_id");
+                Ui.Find<RadioButton>(editor, "radioButton_Descending").Checked = true;
+                Ui.OnNextDialog(save =>
+                {
+                    Ui.Find<TextBox>(save, "txt_QueryName").Text = "sorted";
+                    Click(save, "btn_OK");
+                });
+                Click(editor, "btn_Save");
+                Click(editor, "btn_Run");
+            });
+            Item(space, "queryEditorToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "1" }, Column("emp_id"));
+
+            // The saved query, edited to Dan instead of Brian and saved, then run.
+            Ui.OnNextDialog(editor =>
+            {
+                Ui.Find<CheckBox>(editor, "checkBox_DefineQuery").Checked = false;
+                var tree = Ui.Find<TreeView>(editor, "treeView_QueryList");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "sorted");
+                Click(editor, "btn_EditQuery");
+                var sql = Ui.Find<TextBox>(editor, "txt_SQL");
+                sql.Text = sql.Text.Replace("'Brian'", "'Dan'");
+                Click(editor, "btn_Save");
+                Click(editor, "btn_Run");
+            });
+            Item(space, "queryEditorToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "4", "1" }, Column("emp_id"));
+        }
+
+        [Fact]
         public void AddEditAndDeleteARecord()
         {
             Import(false);

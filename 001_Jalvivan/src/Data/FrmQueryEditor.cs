@@ -590,13 +590,13 @@ namespace JalviVan.Data
                     // AND is added only when earlier text exists, so a query made of the status
                     // filter alone has no leading AND.
                     if (query != "")
-                        query += " AND ";
+                        query = "(" + query + ") AND ";
                     query=query+this.DataSource.TextField_PStatus+"='1'";
                 }
                 else if (checkBox_NPrinted.Checked)
                 {
                     if (query != "")
-                        query += " AND ";
+                        query = "(" + query + ") AND ";
                     query = query + "(" + this.DataSource.TextField_PStatus + "='0' OR " + this.DataSource.TextField_PStatus + "='')";
                 }
             }
