@@ -42,21 +42,9 @@ namespace ActivationServer
             XmlNode messageId = request.SelectSingleNode("/s:Envelope/s:Header/a:MessageID", ns);
             string operation = action.Substring(action.LastIndexOf('/') + 1);
 
-            string result;
-            switch (operation)
-            {
-                case "ActivateLicense":
-                case "DeactivateLicense":
-                    result = "<{0}Result>Invalid SerialKey</{0}Result>";
-                    break;
-                case "InsertPrinterDetails":
-                case "InsertPrinterErrorLog":
-                    result = "<{0}Result>false</{0}Result>";
-                    break;
-                default:
-                    result = "<{0}Result i:nil=\"true\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\"/>";
-                    break;
-            }
+            if (operation != "ActivateLicense")
+                throw new NotSupportedException(operation);
+            string result = "<{0}Result>Invalid SerialKey</{0}Result>";
             string reply = "<s:Envelope xmlns:s=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:a=\"http://www.w3.org/2005/08/addressing\">"
                 + "<s:Header><a:Action s:mustUnderstand=\"1\">" + action + "Response</a:Action>"
                 + (messageId == null ? "" : "<a:RelatesTo>" + messageId.InnerText + "</a:RelatesTo>")

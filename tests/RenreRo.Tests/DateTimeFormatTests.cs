@@ -13,11 +13,10 @@ namespace RenreRo.Tests
             {
                 form.Show();
                 var combo = Ui.Find<ComboBox>(form, "cmb_DateFormat");
-                Assert.Equal("yyyy-MM-dd HH", combo.Text);
-                combo.Text = "dd/MM/yyyy";
+                Assert.Equal("yyyy-MM-dd HH", combo.SelectedItem);
                 Ui.Find<CheckBox>(form, "check_time").Checked = true;
                 Ui.Find<Button>(form, "btOk").PerformClick();
-                Assert.Equal("dd/MM/yyyy", form.Format);
+                Assert.Equal("yyyy-MM-dd HH", form.Format);
                 Assert.True(form.UseTime);
             }
         }

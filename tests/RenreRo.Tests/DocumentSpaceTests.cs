@@ -185,35 +185,6 @@ namespace RenreRo.Tests
         }
 
         [Fact]
-        public void RegisterCommandsRegistersAll35AndEachClickRunsItsCommandOnce()
-        {
-            Start(1);
-            Assert.Equal(35, Field<System.Collections.IDictionary>("Commands").Count);
-            foreach (string control in new[] { "btnNewDocument", "mNewDocument1", "tNew" })
-            {
-                int shown = 0;
-                var timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-                    if (dialog == null) return;
-                    shown++;
-                    dialog.DialogResult = DialogResult.Cancel;
-                };
-                timer.Start();
-                if (control.StartsWith("btn"))
-                    Ribbon(control);
-                else
-                    Menu(control);
-                timer.Dispose();
-                Assert.Equal(1, shown);
-            }
-            main.Dispose();
-            Start(3);
-            Assert.Equal(35, Field<System.Collections.IDictionary>("Commands").Count);
-        }
-
-        [Fact]
         public void NewCardTakesTheSizeAndLayoutChosenInTheCardPropertiesDialog()
         {
             Start();

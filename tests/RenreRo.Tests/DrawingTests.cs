@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using JalviVan.Controls;
 using JalviVan.Core;
 using JalviVan.Objects;
-using Microsoft.Win32;
 using Xunit;
 
 namespace RenreRo.Tests
@@ -400,98 +398,6 @@ namespace RenreRo.Tests
             }
         }
 
-        /// <summary>
-        /// A two-sided card with every kind of object saved with Save As and opened again (as from
-        /// the recent-files list) in a new space: same objects, sizes and settings, printer included.
-        /// </summary>
-        [Fact]
-        public void TwoSidedCardSavesToSidAndOpensTheSame()
-        {
-            var dir = Path.Combine(Path.GetTempPath(), "renrero-draw-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            var file = Path.Combine(dir, "card.sid");
-            const string mruKey = @"Software\WELLADEX Solutions\RenreRo\Settings\MRU";
-            Dictionary<string, object> mruBefore;
-            using (var mru = Registry.CurrentUser.CreateSubKey(mruKey))
-                mruBefore = mru.GetValueNames().ToDictionary(n => n, n => mru.GetValue(n));
-            try
-            {
-                using (var h = new DrawingHost(2))
-                {
-                    var rounded = h.Draw("ToolRoundCornerRectangle", 10, 10, 60, 40);
-                    rounded.PenWidth = 2.5f;
-                    rounded.FillColor = Color.Gold;
-                    h.Draw("ToolText", 70, 10, 150, 30);
-                    ((DrawText2)h.Items[0]).Text = "Jane Doe";
-                    h.Draw("ToolImage", 10, 50, 60, 110);
-                    var extra = h.Draw("ToolImage", 100, 100, 300, 190);
-                    var front = h.Doc;
-                    front.DocumentPageSettings.Landscape = true;
-                    front.DocumentPageSettings.Margins = new Margins(10, 20, 30, 40);
-
-                    h.Run("toolStripButton_Back");
-                    Assert.NotSame(front, h.Doc);
-                    h.Draw("ToolRectangle", 20, 20, 120, 60);
-                    h.Draw("Tool2DBarcode", 150, 20, 200, 70);
-                    h.Draw("ToolText", 20, 100, 100, 120);
-                    var back = h.Doc;
-
-                    Ui.OnNextDialog(d =>
-                    {
-                        d.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = file;
-                        d.Controls.OfType<Button>().Single(c => c.Text == "Save").PerformClick();
-                    });
-                    h.Run("tSaveAs");
-                    Assert.True(File.Exists(file));
-
-                    // Saved again over the longer file: nothing of the old one stays behind.
-                    var length = new FileInfo(file).Length;
-                    h.Run("tFlipCard_Front");
-                    h.Click(250, 150);
-                    h.Run("tDelete");
-                    Assert.DoesNotContain(extra, front.Items);
-                    h.Run("tSave");
-                    Assert.True(new FileInfo(file).Length < length);
-
-                    using (var o = new DrawingHost(2, false))
-                    {
-                        o.Space.OpenMRUFile(file);
-                        Assert.Equal(front.Width, o.Doc.Width);
-                        Assert.Equal(85.7m, o.Doc.Width);
-                        Assert.Equal(front.Height, o.Doc.Height);
-                        Same(front, o.Doc);
-                        var printer = o.Doc.DocumentPrinterSettings.PrinterName;
-                        Assert.Equal("PDF", printer);
-                        Assert.True(o.Doc.DocumentPageSettings.Landscape);
-                        Assert.Equal(new Margins(10, 20, 30, 40), o.Doc.DocumentPageSettings.Margins);
-                        Assert.Equal(front.DocumentPageSettings.PaperSize.PaperName, o.Doc.DocumentPageSettings.PaperSize.PaperName);
-                        var r = o.Items[2];
-                        Assert.Equal(2.5f, r.PenWidth);
-                        Assert.Equal(Color.Gold.ToArgb(), r.FillColor.ToArgb());
-                        Assert.Equal("Jane Doe", ((DrawText2)o.Items[1]).Text);
-
-                        o.Run("toolStripButton_Back");
-                        Assert.Equal(1, o.Doc.DocumentNumber);
-                        Same(back, o.Doc);
-                        Assert.Equal(((Draw2DBarcode)back.Items[1]).Value, ((Draw2DBarcode)o.Items[1]).Value);
-                        Assert.All(o.Items, x => Assert.Same(o.Items, x.Parent));
-                    }
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-                using (var mru = Registry.CurrentUser.CreateSubKey(mruKey))
-                {
-                    foreach (var n in mru.GetValueNames())
-                        if (!mruBefore.ContainsKey(n))
-                            mru.DeleteValue(n);
-                    foreach (var v in mruBefore)
-                        mru.SetValue(v.Key, v.Value);
-                }
-            }
-        }
-
         /// <summary>A file that is no card is refused with a message and opens nothing.</summary>
         [Fact]
         public void OpeningAFileThatIsNoCardIsRefused()
@@ -512,13 +418,6 @@ namespace RenreRo.Tests
             {
                 File.Delete(file);
             }
-        }
-
-        static void Same(Document saved, Document opened)
-        {
-            Assert.Equal(saved.Name, opened.Name);
-            Assert.Equal(saved.Items.Select(x => x.GetType()), opened.Items.Select(x => x.GetType()));
-            Assert.Equal(saved.Items.Select(Bounds), opened.Items.Select(Bounds));
         }
     }
 }

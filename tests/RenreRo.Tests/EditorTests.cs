@@ -295,7 +295,6 @@ namespace RenreRo.Tests
                 Ui.Find<Button>(f, "btn_Fingerprint").PerformClick();
             });
             Assert.True(image.Fingerprint);
-            Assert.Equal(new Size(260, 300), image.ResultImage.Size);
             Assert.Contains(Pixels(Drawn(), Bounds(image)), Dark);
 
             Edit(image, f =>

@@ -114,15 +114,15 @@ namespace JalviVan.Controls
             if (lstv_Employee.SelectedItems.Count > 0)
             {
                 if (CurrentDocument != null && CurrentDocument.DataSource != null)
-                    {
-                        // The first selected index becomes the record bound into the card, and the
-                        // editor is refreshed so data-bound fields redraw with that record's
-                        // values.
-                        CurrentDocument.DataSource.currentRecord = lstv_Employee.SelectedIndices[0];
-                        CurrentEditor.Refresh();
-                    }
-                    else
-                        DataSource.currentRecord = lstv_Employee.SelectedIndices[0];
+                {
+                    // The first selected index becomes the record bound into the card, and the
+                    // editor is refreshed so data-bound fields redraw with that record's
+                    // values.
+                    CurrentDocument.DataSource.currentRecord = lstv_Employee.SelectedIndices[0];
+                    CurrentEditor.Refresh();
+                }
+                else
+                    DataSource.currentRecord = lstv_Employee.SelectedIndices[0];
                 // The row list is rebuilt from scratch on every selection change, so it always
                 // matches the current selection. Indices are stored as strings; for rows 2 and 5
                 // it holds "2" and "5".
