@@ -12,13 +12,13 @@ namespace RenreRo.Tests
     /// </summary>
     public class PrintingRecordsTests
     {
-        const string Status = "SELECT emp_id || '|' || pstatus || '|' || coalesce(to_char(pdate, 'YYYY-MM-DD'), '') FROM employee ORDER BY emp_id";
+        internal const string Status = "SELECT emp_id || '|' || pstatus || '|' || coalesce(to_char(pdate, 'YYYY-MM-DD'), '') FROM employee ORDER BY emp_id";
 
         /// <summary>A card whose front shows first_name, bound through the import wizard, in data mode.</summary>
-        static PrintingCard BoundCard()
+        internal static PrintingCard BoundCard(bool printStatus = true)
         {
             var card = new PrintingCard(2);
-            DataTests.Import(card.Space, true);
+            DataTests.Import(card.Space, printStatus);
             var name = card.AddText(card.Front, "");
             name.ColumnName = "first_name";
             name.DataBound = true;

@@ -488,6 +488,7 @@ namespace JalviVan.Printing
                             return;
                         }
                         Cell cell = this.Cells[cnt];
+                        if (!cell.Selected) continue;
 
                         double pix = 3.7795275590551185;
 

@@ -342,6 +342,10 @@ namespace JalviVan.Printing
           nColSep.Value = Convert.ToDecimal(pf.ColumnsSepWidth);
           nRowsSep.Value = Convert.ToDecimal(pf.RowsSepHeight);
           PrintEngine.Format = pf;
+          PrintEngine.Columns = Math.Max(1, Convert.ToInt32(Math.Floor((PrintEngine.Format.PrintableArea.Width + PrintEngine.Format.ColumnsSepWidth) / (PrintEngine.Format.ColumnsSepWidth + (double)PrintEngine.Document.Width))));
+          PrintEngine.Rows = Math.Max(1, Convert.ToInt32(Math.Floor((PrintEngine.Format.PrintableArea.Height + PrintEngine.Format.RowsSepHeight) / (PrintEngine.Format.RowsSepHeight + (double)PrintEngine.Document.Height))));
+          cbNoofcols.Text = PrintEngine.Columns.ToString();
+          cbNoofrows.Text = PrintEngine.Rows.ToString();
           PrintFormat.Save(pf);
 
           if (PrintEngine.Format == null) return;
@@ -393,7 +397,10 @@ namespace JalviVan.Printing
         #region Check For Batch Printing
         if (checkBox_BatchPrint.Checked)
         {
-          counter = PrintEngine.Document.DataSource.RowsCount;
+          if (PrintEngine.Document.DataSource.EnablePrintStatus)
+            counter = PrintEngine.Document.DataSource.GetNonPrintedRowsCount();
+          else
+            counter = PrintEngine.Document.DataSource.RowsCount;
           if (counter > 0)
           {
             if (MessageBox.Show("You are going to print " + counter.ToString() + " cards", "Print Cards", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == DialogResult.OK)
@@ -423,7 +430,10 @@ namespace JalviVan.Printing
         {
           PrintEngine.MultiRowSelect = true;
           PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-          counter = PrintEngine.ListRowIndexes.Count;
+          if (PrintEngine.Document.DataSource.EnablePrintStatus)
+            counter = GetNonPrintedRowsCount();
+          else
+            counter = PrintEngine.ListRowIndexes.Count;
           if (counter > 0)
           {
             if (MessageBox.Show("You are going to print " + counter.ToString() + " cards", "Print Cards", MessageBoxButtons.OKCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1) == DialogResult.OK)
@@ -750,7 +760,8 @@ namespace JalviVan.Printing
             PrintEngine.ResetPrinting();
             if (AllowedToPrint())
             {
-              PrintEngine.Print();
+              if (PrintEngine.Print())
+                SetPrintStatus(true);
             }
             PrintEngine.Document.DataSource.MoveNext_PrintSelection();
           }
@@ -767,7 +778,8 @@ namespace JalviVan.Printing
             PrintEngine.ResetPrinting();
             if (AllowedToPrint())
             {
-              PrintEngine.Print();
+              if (PrintEngine.Print())
+                SetPrintStatus(true);
             }
             PrintEngine.Document.DataSource.MoveNext();
           }
@@ -778,7 +790,8 @@ namespace JalviVan.Printing
       {
         if (AllowedToPrint())
         {
-          PrintEngine.Print();
+          if (PrintEngine.Print())
+            SetPrintStatus(true);
         }
         else
         {
@@ -837,6 +850,7 @@ namespace JalviVan.Printing
       PrintEngine.CurrentDocument_Back.DocumentPrinterSettings = psFinal;
       PageSettings pageSettings = psFinal.DefaultPageSettings;
       pageSettings.Margins = PrintEngine.CurrentDocument_Front.PageMargin;
+      pageSettings.Landscape = PrintEngine.Format.PageSettings.Landscape;
       PrintEngine.Document.DocumentPageSettings = pageSettings;
 
       PrintEngine.CurrentDocument_Front.DocumentPageSettings = pageSettings;

@@ -156,14 +156,15 @@ namespace JalviVan.Printing
                 // Margins and PaperSize are in hundredths of an inch, and multiplying by 0.254
                 // gives millimetres. For example, a 100 left margin gives 25.4, stored as 25. A
                 // paper width of 850 with 100 + 100 margins gives 650 × 0.254 = 165.1, stored as
-                // 165. Convert.ToInt32 rounds halves to even.
+                // 165. Convert.ToInt32 rounds halves to even. PaperSize is always portrait, so a
+                // landscape format swaps its width and height.
                 return new Rectangle(
                     Convert.ToInt32(PageSettings.Margins.Left * 0.254),
                     Convert.ToInt32(0.254 * PageSettings.Margins.Top),
                     Convert.ToInt32(
-                    0.254 * ((PageSettings.PaperSize.Width -
+                    0.254 * (((PageSettings.Landscape ? PageSettings.PaperSize.Height : PageSettings.PaperSize.Width) -
                         PageSettings.Margins.Left - PageSettings.Margins.Right))),
-                    Convert.ToInt32(0.254 * ((PageSettings.PaperSize.Height -
+                    Convert.ToInt32(0.254 * (((PageSettings.Landscape ? PageSettings.PaperSize.Width : PageSettings.PaperSize.Height) -
                     PageSettings.Margins.Top - PageSettings.Margins.Bottom)))
                     );
             }
