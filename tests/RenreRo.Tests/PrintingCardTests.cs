@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,11 +16,6 @@ namespace RenreRo.Tests
                 Ui.Find<RadioButton>(f, side).Checked = true;
                 Ui.Find<Button>(f, "btPrint").PerformClick();
             });
-        }
-
-        static string Last(string page)
-        {
-            return page.Trim().Split(' ').Last();
         }
 
         [Fact]
@@ -37,17 +34,38 @@ namespace RenreRo.Tests
                 var both = PrintingCard.NewPdfs(back.Concat(front).Concat(before).ToArray());
                 try
                 {
-                    // libgdiplus (Mono 6.8) prints a string at its coordinates taken as points, but clips it
-                    // to its layout box taken in 1/100 inch as it should; a text object lays its box out
-                    // centred on the origin, so the text lands left of the box and its start is clipped.
-                    // Only the end of the line is compared.
-                    Assert.Equal(new[] { "FRONT" }, PrintingCard.PdfPages(front[0]).Select(Last));
-                    Assert.Equal(new[] { "BACK" }, PrintingCard.PdfPages(back[0]).Select(Last));
-                    Assert.Equal(new[] { "FRONT", "BACK" }, PrintingCard.PdfPages(both[0]).Select(Last));
+                    Assert.Equal(new[] { "PRINTED SIDE FRONT" }, PrintingCard.PdfPages(front[0]).Select(p => p.Trim()));
+                    Assert.Equal(new[] { "PRINTED SIDE BACK" }, PrintingCard.PdfPages(back[0]).Select(p => p.Trim()));
+                    Assert.Equal(new[] { "PRINTED SIDE FRONT", "PRINTED SIDE BACK" }, PrintingCard.PdfPages(both[0]).Select(p => p.Trim()));
                 }
                 finally
                 {
                     PrintingCard.Delete(front.Concat(back).Concat(both).ToArray());
+                }
+            }
+        }
+
+        [Fact]
+        public void PrintsTextWhereTheCardShowsIt()
+        {
+            using (var card = new PrintingCard(2))
+            {
+                var text = card.AddText(card.Front, "PLACED TEXT");
+                var before = PrintingCard.Pdfs();
+                PrintSide(card, "radioButton_Front");
+                var pdfs = PrintingCard.NewPdfs(before);
+                try
+                {
+                    var word = Regex.Match(PrintingCard.Run("pdftotext", "-bbox \"" + pdfs[0] + "\" -"), "<word xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>PLACED<");
+                    var margins = card.Front.DocumentPageSettings.Margins;
+                    // The margins are hundredths of an inch (0.72 points), the card's pixels 1/96 inch (0.75 points);
+                    // the text is top left in its box.
+                    Assert.InRange(double.Parse(word.Groups[1].Value, CultureInfo.InvariantCulture) - margins.Left * 0.72 - text.Rectangle.X * 0.75, -1, 1);
+                    Assert.InRange(double.Parse(word.Groups[2].Value, CultureInfo.InvariantCulture) - margins.Top * 0.72 - text.Rectangle.Y * 0.75, -1, 1);
+                }
+                finally
+                {
+                    PrintingCard.Delete(pdfs);
                 }
             }
         }

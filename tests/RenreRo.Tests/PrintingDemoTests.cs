@@ -29,9 +29,9 @@ namespace RenreRo.Tests
                 {
                     Assert.Single(pdfs);
                     string page = PrintingCard.PdfPages(pdfs[0])[0];
-                    // The two "Demo" labels. The strip's line "RenreRo Demo Version" is clipped away on
-                    // Mono: libgdiplus prints it 0.28 of its y lower than its clip box (see PrintingCardTests).
-                    Assert.Equal(2, page.Split(' ', '\n').Count(w => w == "Demo"));
+                    // The two "Demo" labels and the strip's line "RenreRo Demo Version".
+                    Assert.Equal(3, page.Split(' ', '\n').Count(w => w == "Demo"));
+                    Assert.Contains("RenreRo Demo Version", page);
                 }
                 finally
                 {

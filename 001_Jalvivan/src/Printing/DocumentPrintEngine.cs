@@ -50,7 +50,8 @@ namespace JalviVan.Printing
         private PrinterSettings _settings;
 
         // Mono draws from the paper's corner whatever OriginAtMargins says, so PrintPage moves the
-        // origin to the margins itself there.
+        // origin to the margins itself there. It draws in points there (0.72 to a hundredth of an
+        // inch): on the printer libgdiplus places a string's origin in points, shapes in page units.
         private static readonly bool originAtMarginsIgnored = Type.GetType("Mono.Runtime") != null;
 
         internal event EventHandler ParametersChanged;
@@ -506,7 +507,11 @@ namespace JalviVan.Printing
                         // draws every page on the same Graphics).
                         System.Drawing.Drawing2D.GraphicsContainer s = e.Graphics.BeginContainer();
                         if (originAtMarginsIgnored)
+                        {
+                            e.Graphics.PageUnit = GraphicsUnit.Point;
+                            e.Graphics.ScaleTransform(0.72f, 0.72f);
                             e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
+                        }
                         // Scales drawing by 100/96, about 1.0417, before the cell offset is applied.
                         e.Graphics.ScaleTransform((float)(100/96f), (100/96f));
 
@@ -632,7 +637,11 @@ namespace JalviVan.Printing
                     // where all pages share one Graphics (Mono).
                     System.Drawing.Drawing2D.GraphicsContainer s = e.Graphics.BeginContainer();
                     if (originAtMarginsIgnored)
+                    {
+                        e.Graphics.PageUnit = GraphicsUnit.Point;
+                        e.Graphics.ScaleTransform(0.72f, 0.72f);
                         e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
+                    }
                     e.Graphics.ScaleTransform((float)(100 / 96f), (100 / 96f));
 
                     RectangleF rectSize = new RectangleF(0, 0, (float)((double)Editor.DrawArea.Document.Width * pix), (float)((double)Editor.DrawArea.Document.Height * pix));
