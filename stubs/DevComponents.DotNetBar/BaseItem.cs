@@ -52,7 +52,7 @@ namespace DevComponents.DotNetBar
         public bool Enabled
         {
             get { return enabled; }
-            set { enabled = value; OnChanged(); }
+            set { enabled = value; foreach (BaseItem i in subItems) i.Enabled = value; OnChanged(); }
         }
 
         public SubItemsCollection SubItems
@@ -79,18 +79,6 @@ namespace DevComponents.DotNetBar
             {
                 for (BaseItem i = this; i != null; i = i.Parent)
                     if (!i.visible)
-                        return false;
-                return true;
-            }
-        }
-
-        /// <summary>Enabled with all its parents.</summary>
-        internal bool EnabledWithParents
-        {
-            get
-            {
-                for (BaseItem i = this; i != null; i = i.Parent)
-                    if (!i.enabled)
                         return false;
                 return true;
             }

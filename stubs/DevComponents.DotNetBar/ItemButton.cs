@@ -36,7 +36,7 @@ namespace DevComponents.DotNetBar
                 case eImagePosition.Right: TextImageRelation = TextImageRelation.TextBeforeImage; break;
                 default: TextImageRelation = TextImageRelation.ImageBeforeText; break;
             }
-            Enabled = Item.EnabledWithParents;
+            Enabled = Item.Enabled;
             BackColor = Item.Checked ? CheckedColor : back;
             FlatAppearance.BorderSize = Item.Checked ? 1 : 0;
             FlatAppearance.BorderColor = Color.FromArgb(194, 118, 43);

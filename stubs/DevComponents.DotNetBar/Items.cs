@@ -86,7 +86,7 @@ namespace DevComponents.DotNetBar
         /// <summary>What a press does: a button with sub-items opens them, others toggle and click.</summary>
         internal void PerformPress(Control shownIn)
         {
-            if (!EnabledWithParents)
+            if (!Enabled)
                 return;
             if (HasVisibleSubItems)
             {

@@ -276,6 +276,30 @@ namespace RenreRo.Tests
             }
         }
 
+        /// <summary>Paste selects only the copies; undo of a cut brings back an object of its own, which the next paste leaves in place.</summary>
+        [Fact]
+        public void PasteSelectsOnlyTheCopiesAndUndoOfCutKeepsItsOwnObject()
+        {
+            using (var h = new DrawingHost(2))
+            {
+                var a = h.Draw("ToolRectangle", 20, 20, 80, 60);
+                h.Run("tCopy");
+                h.Run("tPaste");
+                Assert.Equal(new[] { h.Items[0] }, h.Doc.GetSelectedObjects());
+                h.Run("tDelete");
+                Assert.Same(a, h.Items.Single());
+
+                h.Click(40, 30);
+                h.Run("tCut");
+                h.Run("tUndo");
+                var restored = h.Items.Single();
+                h.Run("tPaste");
+                Assert.Equal(new[] { h.Items[0] }, h.Doc.GetSelectedObjects());
+                Assert.Equal(new Rectangle(20, 20, 60, 40), Bounds(restored));
+                Assert.Equal(new Rectangle(40, 40, 60, 40), Bounds(h.Items[0]));
+            }
+        }
+
         static DrawObject[] ThreeSelected(DrawingHost h)
         {
             var a = h.Draw("ToolRectangle", 20, 20, 80, 60);

@@ -44,6 +44,12 @@ namespace JalviVan.Controls
             hRuler2.RulerBitmap = null;
         }
 
+        public override void Refresh()
+        {
+            base.Refresh();
+            panel1.Refresh();
+        }
+
         public void ShowHideRuler1(bool status)
         {
             hRuler1.Visible = status;

@@ -522,9 +522,9 @@ namespace JalviVan.Controls
 
         public void OpenDocument()
         {
+            OpenFileDialog ofd = new OpenFileDialog();
             try
             {
-                OpenFileDialog ofd = new OpenFileDialog();
                 ofd.Filter = "RenreRo (*.sid)|*.sid";
                  
                 ofd.InitialDirectory = Application.StartupPath + "\\Documents";
@@ -594,7 +594,7 @@ namespace JalviVan.Controls
             }
             catch (Exception)
             {
-                mruManager.Remove(this.documentFileName);
+                mruManager.Remove(ofd.FileName);
                 MessageBox.Show(this, "Invalid Format", "Error loading from file");
                 SetFormCaption.Invoke(""); 
             }
@@ -673,7 +673,7 @@ namespace JalviVan.Controls
             }
             catch (Exception)
             {
-                mruManager.Remove(this.documentFileName);
+                mruManager.Remove(fileName);
                 MessageBox.Show(this, "Invalid Format", "Error loading from file");
                 SetFormCaption.Invoke("");
                 

@@ -379,13 +379,13 @@ namespace JalviVan.Controls
         private void BringSelectionToFront()
         {
             CurrentDocument.MoveSelectionToFront();
-            this.Refresh();
+            CurrentEditor.Refresh();
         }
 
         private void SendSelectionToBack()
         {
             CurrentDocument.MoveSelectionToBack();
-            this.Refresh();
+            CurrentEditor.Refresh();
         }
 
         #endregion

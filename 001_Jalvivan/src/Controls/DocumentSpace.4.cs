@@ -695,9 +695,9 @@ namespace JalviVan.Controls
             if (this.CurrentDocument != null)
             {
                 this.WriteSettingsToRegistery("ShowRuler", this.showRulerToolStripMenuItem.Checked,"View");
-                this.CurrentEditor.ShowHideRuler1(this.showRulerToolStripMenuItem.Checked);
+                this.editor.ShowHideRuler1(this.showRulerToolStripMenuItem.Checked);
                 this.WriteSettingsToRegistery("ShowRuler", this.btnView_Ruler.Checked,"View");
-                this.CurrentEditor.ShowHideRuler1(this.btnView_Ruler.Checked);
+                this.backEditor.ShowHideRuler1(this.btnView_Ruler.Checked);
                 this.WriteSettingsToRegistery("ShowRuler", this.btnView_Ruler.Checked,"View");
                 this.CurrentEditor.ShowHideRuler1(this.btnView_Ruler.Checked);
                 this.CurrentEditor.Refresh();

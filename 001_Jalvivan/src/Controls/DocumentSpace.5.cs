@@ -268,6 +268,7 @@ namespace JalviVan.Controls
                     ModeName = "Design Mode";
                 }
                 DispalyModeName(ModeName);
+                DisplayMode();
             }
             catch (Exception ex)
             {

@@ -129,8 +129,9 @@ namespace JalviVan.Controls
             {
                 // add settings to list
                 WriteSettingsToRegistery("ShowRuler", btnView_Ruler.Checked, "View");
-                // show this ruler
-                CurrentEditor.ShowHideRuler1(btnView_Ruler.Checked);
+                // show the ruler on both sides
+                editor.ShowHideRuler1(btnView_Ruler.Checked);
+                backEditor.ShowHideRuler1(btnView_Ruler.Checked);
                 CurrentEditor.Refresh();
             }
         }
@@ -327,6 +328,7 @@ namespace JalviVan.Controls
                 }
 
                 DispalyModeName(ModeName);
+                DisplayMode();
             }
             catch (Exception)
             { }

@@ -2078,7 +2078,8 @@ namespace JalviVan.Controls
             this.Toolbox_Formatting.Location = new System.Drawing.Point(4, 41);
             this.Toolbox_Formatting.Name = "Toolbox_Formatting";
             this.Toolbox_Formatting.Size = new System.Drawing.Size(453, 33);
-            this.Toolbox_Formatting.TabIndex = 3;
+            this.Toolbox_Formatting.Stretch = true;
+            this.Toolbox_Formatting.TabIndex = 6;
             // 
             // cmbFontName
             // 

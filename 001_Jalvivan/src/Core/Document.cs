@@ -2660,9 +2660,7 @@ namespace JalviVan.Core
                     // The index is taken before Remove, so the memento refers to the position the
                     // object held in Items.
                     int index = Items.FindIndex(delegate(DrawObject draw) { return draw.Equals(drawObj); });
-                    // The memento gets the same clone instance that was just added to the
-                    // clipboard.
-                    History.Do(new RemoveDrawObjectMemento(index, clonedObj));
+                    History.Do(new RemoveDrawObjectMemento(index, (DrawObject)drawObj.Clone()));
                     // The document's object is marked cut before it leaves Items. Paste later
                     // removes any item in Items that still carries the Cut flag.
                     drawObj.SetCutState(true);
@@ -2724,6 +2722,7 @@ namespace JalviVan.Core
             if (clipBoard.Count != 1)
                 History.BeginCompoundDo();
 
+            Items.UnselectAll();
             foreach (DrawObject drawObj in clipBoard)
             {
                 // PasteActive is true only while the location is being changed. It is cleared
@@ -2762,6 +2761,7 @@ namespace JalviVan.Core
                     j--;
                 }
             }
+            OnSelectedObjectChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
