@@ -242,13 +242,20 @@ namespace RenreRo.Tests
                 photo.Save(file);
             }
             DrawObject image = Draw("ToolImage", new Rectangle(20, 20, 120, 60));
-            Color tuned = Color.Empty;
+            Color tuned = Color.Empty, dark = Color.Empty;
             Edit(image, f =>
             {
                 var preview = Ui.Find<PictureBox>(f, "pictureBox_Preview");
                 OpenFile(file);
                 Ui.Find<Button>(f, "btn_Browse").PerformClick();
                 Assert.Equal(file, Ui.Find<TextBox>(f, "textBox_Path").Text);
+                Ui.OnNextDialog(tune =>
+                {
+                    Ui.Find<TrackBar>(tune, "trackBar_brightness").Value = -60;
+                    Ui.Find<Button>(tune, "btn_OK").PerformClick();
+                });
+                Ui.Find<Button>(f, "btn_Tune").PerformClick();
+                dark = ((Bitmap)preview.Image).GetPixel(5, 10);
                 Ui.OnNextDialog(tune =>
                 {
                     Ui.Find<CheckBox>(tune, "check_Greyscale").Checked = true;
@@ -267,6 +274,8 @@ namespace RenreRo.Tests
                 });
                 Ui.Find<Button>(f, "btn_Enhance").PerformClick();
             });
+            // A dark tune keeps a pure red pixel red.
+            Assert.Equal(Color.FromArgb(195, 0, 0).ToArgb(), dark.ToArgb());
             Assert.True(tuned.R == tuned.G && tuned.G == tuned.B && tuned.R > 0, "tuned " + tuned);
             Assert.Equal(file, ((DrawImage)image).PicturePath);
             Rectangle r = Bounds(image);
@@ -302,6 +311,14 @@ namespace RenreRo.Tests
             {
                 Ui.OnNextDialog(pad =>
                 {
+                    Ui.OnNextDialog(settings =>
+                    {
+                        Ui.Find<ColorEditor>(settings, "colorEditor_LineColor").Color = Color.Red;
+                        Ui.Find<NumericUpDown>(settings, "numericUpDown_LineWidth").Value = 9;
+                        Ui.Find<Button>(settings, "btn_OK").PerformClick();
+                    });
+                    Ui.Find<Button>(pad, "button_Settings").PerformClick();
+                    Ui.Find<Button>(pad, "btn_ApplySettings").PerformClick();
                     var tablet = Ui.Find<Control>(pad, "axSigPlus1");
                     Ui.Drag(tablet, new Point(10, 10), new Point(tablet.Width - 10, tablet.Height - 10));
                     Ui.Find<Button>(pad, "btn_OK").PerformClick();
@@ -311,9 +328,11 @@ namespace RenreRo.Tests
             Assert.True(image.Signature);
             Assert.False(image.Fingerprint);
             Assert.Equal(new Size(500, 150), image.ResultImage.Size);
-            Assert.Contains(Pixels(image.ResultImage, new Rectangle(0, 0, 500, 150)), Dark);
+            Assert.Contains(Pixels(image.ResultImage, new Rectangle(0, 0, 500, 150)), Reddish);
             Undo();
             Assert.True(((DrawImage)Card.Items[0]).Fingerprint);
+            // The undo copy keeps its own settings.
+            Assert.Equal(Color.Black, ((DrawImage)Card.Items[0]).SignatureDetailsObj.LineColor);
         }
 
         [Fact]

@@ -209,20 +209,12 @@ namespace JalviVan.Controls
             float lr = 0.3086f * (1 - saturation);
             float lg = 0.6094f * (1 - saturation);
             float lb = 0.0820f * (1 - saturation);
-            ColorMatrix matrix = new ColorMatrix(new float[][] {
+            return Objects.TuneImage.Apply(image, new float[][] {
                 new float[] { lr + saturation, lr, lr, 0, 0 },
                 new float[] { lg, lg + saturation, lg, 0, 0 },
                 new float[] { lb, lb, lb + saturation, 0, 0 },
                 new float[] { 0, 0, 0, 1, 0 },
                 new float[] { red, green, blue, 0, 1 } });
-            Bitmap result = new Bitmap(image.Width, image.Height, PixelFormat.Format32bppArgb);
-            using (Graphics g = Graphics.FromImage(result))
-            using (ImageAttributes attributes = new ImageAttributes())
-            {
-                attributes.SetColorMatrix(matrix);
-                g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
-            }
-            return result;
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace JalviVan.Objects
 {
@@ -29,19 +31,35 @@ namespace JalviVan.Objects
 		}
 		private static Bitmap Apply(Bitmap img, float scale, float offset)
 		{
-			ColorMatrix matrix = new ColorMatrix(new float[][] {
+			return Apply(img, new float[][] {
 				new float[] {scale, 0, 0, 0, 0},
 				new float[] {0, scale, 0, 0, 0},
 				new float[] {0, 0, scale, 0, 0},
 				new float[] {0, 0, 0, 1, 0},
 				new float[] {offset, offset, offset, 0, 1}});
-			Bitmap result = new Bitmap(img.Width, img.Height);
-			Graphics g = Graphics.FromImage(result);
-			ImageAttributes attributes = new ImageAttributes();
-			attributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
-			g.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, attributes);
-			g.Dispose();
-			attributes.Dispose();
+		}
+		/// <summary>
+		/// Applies a colour matrix (rows red, green, blue, alpha, offset) pixel by pixel and clamps
+		/// each level to 0..255; libgdiplus's ColorMatrix wraps levels out of range instead.
+		/// </summary>
+		internal static Bitmap Apply(Bitmap img, float[][] matrix)
+		{
+			Bitmap result = new Bitmap(img);
+			BitmapData data = result.LockBits(new Rectangle(0, 0, result.Width, result.Height), ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
+			byte[] pixels = new byte[data.Stride * result.Height];
+			Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+			for (int i = 0; i < pixels.Length; i += 4)
+			{
+				// The bytes run blue, green, red, alpha.
+				float r = pixels[i + 2] / 255f, g = pixels[i + 1] / 255f, b = pixels[i] / 255f, a = pixels[i + 3] / 255f;
+				for (int c = 0; c < 4; c++)
+				{
+					float value = r * matrix[0][c] + g * matrix[1][c] + b * matrix[2][c] + a * matrix[3][c] + matrix[4][c];
+					pixels[i + (c == 3 ? 3 : 2 - c)] = (byte)Math.Max(0, Math.Min(255, (int)(value * 255 + 0.5f)));
+				}
+			}
+			Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+			result.UnlockBits(data);
 			return result;
 		}
 	}

@@ -112,19 +112,16 @@ namespace JalviVan.Signature
                 if (this.SignatureDetailsObj.LineColor.ToArgb() != Color.Black.ToArgb())
                 {
                     axSigPlus1.ImageFileFormat = 4;
-                    string startupPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+                    string tempFile = Path.Combine(Path.GetTempPath(), "test.jpg");
                     axSigPlus1.ForeColor = this.SignatureDetailsObj.LineColor;
                     axSigPlus1.BackColor = Color.White;
 
-                    // This path needs a Temp folder beside the executable. If it is missing, the
-                    // write or load throws, and SignatureImage keeps its previous value, which may
-                    // be null.
-                    axSigPlus1.WriteImageFile(startupPath + "\\Temp\\test.jpg");
+                    axSigPlus1.WriteImageFile(tempFile);
 
 
                     // The bytes are copied into a new Bitmap so this file-backed image can be
                     // disposed before the file is deleted below.
-                    Image bitmap = Image.FromFile(startupPath + "\\Temp\\test.jpg");
+                    Image bitmap = Image.FromFile(tempFile);
 
                     MemoryStream memoryStream = new MemoryStream();
                     bitmap.Save(memoryStream, bitmap.RawFormat);
@@ -138,8 +135,8 @@ namespace JalviVan.Signature
                     this.SignatureImage = (Bitmap)ic.ConvertFrom(rawStream);
 
                     bitmap.Dispose();
-                    if (System.IO.File.Exists(Application.StartupPath + "\\Temp\\test.jpg"))
-                        System.IO.File.Delete(Application.StartupPath + "\\Temp\\test.jpg");
+                    if (System.IO.File.Exists(tempFile))
+                        System.IO.File.Delete(tempFile);
 
                 }
                 else

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace JalviVan.Signature
 {
     /// <summary>
-    /// Pen colour, pen width and output image size of the signature pad. The values are written to
-    /// SignatureDetailsObj only on OK, so Cancel leaves the caller's settings as they were.
+    /// Pen colour, pen width and output image size of the signature pad. OK puts the values into a
+    /// new SignatureDetailsObj, so the caller's settings stay as they were.
     /// </summary>
     public class frmSignatureSettings : System.Windows.Forms.Form
     {
@@ -58,6 +58,7 @@ namespace JalviVan.Signature
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
+            this.SignatureDetailsObj = new Data.SignatureInfo();
             this.SignatureDetailsObj.LineColor = this.colorEditor_LineColor.Color;
             this.SignatureDetailsObj.LineWidth = (int)this.numericUpDown_LineWidth.Value;
             this.SignatureDetailsObj.ImageWidth = (int)this.numericUpDown_ImageWidth.Value;

@@ -90,12 +90,14 @@ namespace JalviVan.Objects.Editors
                     comboBox_Column.Items.Add(field.Name);
 
             comboBox_Type.SelectedItem = barcode.BarcodeType_2D;
-            // A bound barcode shows its column; its stored value is kept for when it is unbound.
+            // A bound barcode shows its column and, in the value box, its stored value, kept for when
+            // it is unbound; Value gives the stored value only while the barcode is unbound.
             checkBox_DataBound.Checked = barcode.DataBound;
             if (barcode.DataBound)
                 comboBox_Column.Text = barcode.ColumnName;
-            else
-                textBox_Value.Text = barcode.Value;
+            barcode.DataBound = false;
+            textBox_Value.Text = barcode.Value;
+            barcode.DataBound = checkBox_DataBound.Checked;
             colorEditor_Fore.Color = barcode.ForeColor;
             colorEditor_Back.Color = barcode.BackColor;
             comboBox_Encoding.SelectedItem = barcode.EncodingType;
