@@ -343,6 +343,12 @@ namespace RenreRo.Tests
             Start();
             NewCard();
             var text = SelectedText();
+            main.WindowState = FormWindowState.Normal;
+            main.Size = new Size(1280, 800);
+            Application.DoEvents();
+            var strip = Item("btnBold").Owner;
+            var top = strip.Parent.RectangleToScreen(strip.Parent.ClientRectangle);
+            Assert.All(strip.Items.Cast<ToolStripItem>(), i => Assert.True(!i.IsOnOverflow && top.Contains(strip.RectangleToScreen(i.Bounds)), i.Name));
             Menu("btnBold");
             Menu("btn_Italics");
             Menu("btn_UndrLine");

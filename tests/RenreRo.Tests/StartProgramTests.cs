@@ -279,7 +279,7 @@ namespace RenreRo.Tests
                 Assert.Equal("Invalid user name or password", oldPasswordError);
                 Assert.Equal("User: clerk", Ui.Find<StatusBar>(main, "statusBar1").Panels[1].Text);
                 Assert.False(Menu(main, "userManagementToolStripMenuItem").Enabled);
-                Assert.True(Ui.Item(main, "tNew").Enabled && Ui.Item(main, "tPrint").Enabled);
+                Assert.True(Ui.Item(main, "tNew").Enabled && Ui.Item(main, "tPrint").Enabled && Ui.Find<Button>(main, "btnNewDocument").Enabled);
                 Assert.False(Ui.Item(main, "optionsToolStripMenuItem").Enabled);
 
                 Ui.OnNextDialog(login => LogIn(login, "admin", "admin"));

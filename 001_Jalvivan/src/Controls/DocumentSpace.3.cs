@@ -666,9 +666,11 @@ namespace JalviVan.Controls
                     break;
                 case "2":
                     this.userManagementToolStripMenuItem.Enabled = true;
+                    this.btnUserManagement.Enabled = true;
                     break;
                 case "3":
                     this.tNew.Enabled = true;
+                    this.btnNewDocument.Enabled = true;
                     this.mNewDocument1.Enabled = true;
                     enableDisableProperties = true;
                     break;

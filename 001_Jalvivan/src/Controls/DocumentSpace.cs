@@ -43,6 +43,7 @@ namespace JalviVan.Controls
         public DocumentSpace()
         {
             InitializeComponent();
+            toolStripContainer2.TopToolStripPanel.MinimumSize = new System.Drawing.Size(0, tTools.Height + Toolbox_Formatting.Height);
         }
 
         public int Version { get; set; }
