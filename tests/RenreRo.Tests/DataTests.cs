@@ -377,8 +377,8 @@ namespace RenreRo.Tests
         public void CardStatusFilterAppliesToAllOrConditionsAndAnEditedSortedQueryKeepsItsSort()
         {
             Import(true);
-            // last_name = 'Berg' OR first_name = 'Brian', not printed, by emp_id descending:
-            // Brian is printed, so only Anna is listed.
+            // last_name = 'Berg' OR first_name = 'Brian', not printed, by emp_id descending,
+            // saved as "sorted".
             Ui.OnNextDialog(editor =>
             {
                 Choose(Ui.Find<ComboBox>(editor, "combo_Param1"), "last_name");
@@ -398,25 +398,35 @@ namespace RenreRo.Tests
                     Click(save, "btn_OK");
                 });
                 Click(editor, "btn_Save");
-                Click(editor, "btn_Run");
-            });
-            Item(space, "queryEditorToolStripMenuItem").PerformClick();
-            Assert.Equal(new[] { "1" }, Column("emp_id"));
-
-            // The saved query, edited to Dan instead of Brian and saved, then run.
-            Ui.OnNextDialog(editor =>
-            {
+                // The saved query, edited in the same editor to Brian or Dan, saved and run:
+                // Brian is printed, so Anna and Dan are listed.
                 Ui.Find<CheckBox>(editor, "checkBox_DefineQuery").Checked = false;
                 var tree = Ui.Find<TreeView>(editor, "treeView_QueryList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "sorted");
                 Click(editor, "btn_EditQuery");
                 var sql = Ui.Find<TextBox>(editor, "txt_SQL");
-                sql.Text = sql.Text.Replace("'Brian'", "'Dan'");
+                sql.Text = sql.Text.Replace("'Brian'", "'Brian' OR first_name = 'Dan'");
                 Click(editor, "btn_Save");
                 Click(editor, "btn_Run");
             });
             Item(space, "queryEditorToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "4", "1" }, Column("emp_id"));
+
+            // All Printed marks the records of that query only.
+            try
+            {
+                Ui.OnNextDialog(status =>
+                {
+                    Ui.Find<CheckBox>(status, "checkBox_AllPrinted").Checked = true;
+                    Click(status, "btnOK");
+                });
+                Ribbon("btnChangeCardStatus");
+                Assert.Equal(new[] { "1", "1", "0", "1" }, Rows("SELECT pstatus FROM employee ORDER BY emp_id"));
+            }
+            finally
+            {
+                RestorePrintStatus();
+            }
         }
 
         [Fact]

@@ -575,8 +575,7 @@ namespace JalviVan.Data
         /// <summary>
         /// The SELECT of the records: Query, with the custom condition and sort order while
         /// UseCustomQuery is on. Without a sort order the records come by key (or first field), so
-        /// every read gives the rows in the order of the record list, even after an update; a
-        /// condition saved with its own ORDER BY (an edited sorted query) keeps that one.
+        /// every read gives the rows in the order of the record list, even after an update.
         /// </summary>
         private string GetSelect()
         {
@@ -588,7 +587,7 @@ namespace JalviVan.Data
                     sql += " WHERE " + CustomQuery;
                 sort = "" + SortOrder;
             }
-            if (sort.Trim() == "" && sql.IndexOf(" ORDER BY ", StringComparison.OrdinalIgnoreCase) < 0)
+            if (sort.Trim() == "")
             {
                 if (ISPKFieldExists())
                     sort = " ORDER BY " + PKFieldName;

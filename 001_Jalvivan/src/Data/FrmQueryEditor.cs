@@ -1309,15 +1309,19 @@ cmb.Items.Add("Not Null");
                 string query = "";
                 if (inEditMode)
                 {
-                    // In edit mode the box text is stored as typed, together with the form's
-                    // current argList, useInputForm and SortOrder. The node's Tag is replaced so a
-                    // later select or run sees the new text. Edit mode ends only when the update
-                    // succeeds.
-                    if (updateQueryToDataSource(treeView_QueryList.SelectedNode.Text, txt_SQL.Text,argList,useInputForm,SortOrder))
+                    // In edit mode the box text is split at its sort clause (" Order By ...", as
+                    // a build writes it) into the query and SortOrder, and stored together with
+                    // the argList and useInputForm of the selected query. The node's Tag is
+                    // replaced so a later select or run sees the new text. Edit mode ends only
+                    // when the update succeeds.
+                    int sortAt = txt_SQL.Text.LastIndexOf(" Order By ", StringComparison.OrdinalIgnoreCase);
+                    query = sortAt < 0 ? txt_SQL.Text : txt_SQL.Text.Remove(sortAt);
+                    SortOrder = sortAt < 0 ? " " : txt_SQL.Text.Substring(sortAt);
+                    if (updateQueryToDataSource(treeView_QueryList.SelectedNode.Text, query,argList,useInputForm,SortOrder))
                     {
                         this.Dirty = true;
                         QueryClass qc = new QueryClass();
-                        qc.Query = txt_SQL.Text;
+                        qc.Query = query;
                         qc.SortOrder = SortOrder;
                         qc.QueryName = treeView_QueryList.SelectedNode.Text;
                         qc.inputArgList = argList;
