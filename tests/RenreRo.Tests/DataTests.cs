@@ -350,7 +350,7 @@ namespace RenreRo.Tests
             Item(space, "queryEditorToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "4", "3", "1" }, Column("emp_id"));
 
-            // Edit the saved query's text, then delete it.
+            // Edit the saved query's text and run it, still asking for its value; then delete it.
             string edited = null;
             int afterDelete = -1;
             Ui.OnNextDialog(editor =>
@@ -362,6 +362,15 @@ namespace RenreRo.Tests
                 Ui.Find<TextBox>(editor, "txt_SQL").Text = "last_name = '<User Input>' OR emp_id = 4";
                 Click(editor, "btn_Save");
                 edited = ds.QuerryList.Single().Query;
+                Ui.OnNextDialog(answerOBrien);
+                Click(editor, "btn_Run");
+            });
+            Item(space, "queryEditorToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "2", "4" }, Column("emp_id"));
+            Ui.OnNextDialog(editor =>
+            {
+                Ui.Find<CheckBox>(editor, "checkBox_DefineQuery").Checked = false;
+                var tree = Ui.Find<TreeView>(editor, "treeView_QueryList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "others");
                 Ui.Press("Yes");
                 Click(editor, "btn_DeleteQuery");

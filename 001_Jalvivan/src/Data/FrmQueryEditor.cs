@@ -1407,7 +1407,7 @@ cmb.Items.Add("Not Null");
             {
                 // On failure the error is shown and false is returned, so the caller leaves the
                 // tree and edit mode as they were.
-                this.DataSource.updateQuery_ToDataSource(customQuery, queryName, argumentList, this.useInputForm, sortOrder);
+                this.DataSource.updateQuery_ToDataSource(customQuery, queryName, argumentList, useInputForm, sortOrder);
                 this.DataSource.IsDirty = true;
            }
             catch (Exception ae)
@@ -1451,10 +1451,12 @@ cmb.Items.Add("Not Null");
             try
             {
                 // Shows the saved query with its sort clause appended. The "Query List" header has
-                // no Tag, so this access throws and the box is cleared instead. argList is
-                // replaced with the saved query's list, which Save stores back in edit mode.
+                // no Tag, so this access throws and the box is cleared instead. argList and
+                // useInputForm are replaced with the saved query's, which Save stores back in edit
+                // mode.
                 txt_SQL.Text = ((QueryClass)treeView_QueryList.SelectedNode.Tag).Query + " " + ((QueryClass)treeView_QueryList.SelectedNode.Tag).SortOrder;
                 argList = ((QueryClass)treeView_QueryList.SelectedNode.Tag).inputArgList;
+                useInputForm = ((QueryClass)treeView_QueryList.SelectedNode.Tag).UseInputForm;
             }
             catch (Exception te)
             {
