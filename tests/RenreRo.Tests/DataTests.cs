@@ -456,6 +456,8 @@ namespace RenreRo.Tests
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Column("emp_id"));
                 Assert.Equal("5|Eve|Fox|0", Rows("SELECT emp_id, first_name, last_name, pstatus FROM employee WHERE emp_id = 5").Single());
 
+                // Not printed as the query editor reads it: an empty pstatus, kept on the edit.
+                Exec("UPDATE employee SET pstatus = '' WHERE emp_id = 5");
                 Select(4);
                 string shown = null;
                 Ui.OnNextDialog(edit =>
@@ -467,6 +469,7 @@ namespace RenreRo.Tests
                 Item(space, "toolStripButton_Edit").PerformClick();
                 Assert.Equal("Eve", shown);
                 Assert.Equal("Fox-Lee", Cell(4, "last_name"));
+                Assert.Equal("", Cell(4, "pstatus"));
 
                 Select(4);
                 Ui.Press("Yes");

@@ -194,7 +194,7 @@ namespace JalviVan.Employee
                             continue;
                         try
                         {
-                            value = text == "" ? (object)DBNull.Value : Convert.ChangeType(text, System.Type.GetType(fs.type));
+                            value = text == "" && fs.type != "System.String" ? (object)DBNull.Value : Convert.ChangeType(text, System.Type.GetType(fs.type));
                         }
                         catch (Exception)
                         {
