@@ -350,7 +350,7 @@ namespace RenreRo.Tests
             Item(space, "queryEditorToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "4", "3", "1" }, Column("emp_id"));
 
-            // Edit the saved query's text, then delete it.
+            // Edit the saved query's text and run it, still asking for its value; then delete it.
             string edited = null;
             int afterDelete = -1;
             Ui.OnNextDialog(editor =>
@@ -362,6 +362,15 @@ namespace RenreRo.Tests
                 Ui.Find<TextBox>(editor, "txt_SQL").Text = "last_name = '<User Input>' OR emp_id = 4";
                 Click(editor, "btn_Save");
                 edited = ds.QuerryList.Single().Query;
+                Ui.OnNextDialog(answerOBrien);
+                Click(editor, "btn_Run");
+            });
+            Item(space, "queryEditorToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "2", "4" }, Column("emp_id"));
+            Ui.OnNextDialog(editor =>
+            {
+                Ui.Find<CheckBox>(editor, "checkBox_DefineQuery").Checked = false;
+                var tree = Ui.Find<TreeView>(editor, "treeView_QueryList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "others");
                 Ui.Press("Yes");
                 Click(editor, "btn_DeleteQuery");
@@ -377,8 +386,8 @@ namespace RenreRo.Tests
         public void CardStatusFilterAppliesToAllOrConditionsAndAnEditedSortedQueryKeepsItsSort()
         {
             Import(true);
-            // last_name = 'Berg' OR first_name = 'Brian', not printed, by emp_id descending:
-            // Brian is printed, so only Anna is listed.
+            // last_name = 'Berg' OR first_name = 'Brian', not printed, by emp_id descending,
+            // saved as "sorted".
             Ui.OnNextDialog(editor =>
             {
                 Choose(Ui.Find<ComboBox>(editor, "combo_Param1"), "last_name");
@@ -398,25 +407,35 @@ namespace RenreRo.Tests
                     Click(save, "btn_OK");
                 });
                 Click(editor, "btn_Save");
-                Click(editor, "btn_Run");
-            });
-            Item(space, "queryEditorToolStripMenuItem").PerformClick();
-            Assert.Equal(new[] { "1" }, Column("emp_id"));
-
-            // The saved query, edited to Dan instead of Brian and saved, then run.
-            Ui.OnNextDialog(editor =>
-            {
+                // The saved query, edited in the same editor to Brian or Dan, saved and run:
+                // Brian is printed, so Anna and Dan are listed.
                 Ui.Find<CheckBox>(editor, "checkBox_DefineQuery").Checked = false;
                 var tree = Ui.Find<TreeView>(editor, "treeView_QueryList");
                 tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "sorted");
                 Click(editor, "btn_EditQuery");
                 var sql = Ui.Find<TextBox>(editor, "txt_SQL");
-                sql.Text = sql.Text.Replace("'Brian'", "'Dan'");
+                sql.Text = sql.Text.Replace("'Brian'", "'Brian' OR first_name = 'Dan'");
                 Click(editor, "btn_Save");
                 Click(editor, "btn_Run");
             });
             Item(space, "queryEditorToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "4", "1" }, Column("emp_id"));
+
+            // All Printed marks the records of that query only.
+            try
+            {
+                Ui.OnNextDialog(status =>
+                {
+                    Ui.Find<CheckBox>(status, "checkBox_AllPrinted").Checked = true;
+                    Click(status, "btnOK");
+                });
+                Ribbon("btnChangeCardStatus");
+                Assert.Equal(new[] { "1", "1", "0", "1" }, Rows("SELECT pstatus FROM employee ORDER BY emp_id"));
+            }
+            finally
+            {
+                RestorePrintStatus();
+            }
         }
 
         [Fact]
@@ -437,6 +456,8 @@ namespace RenreRo.Tests
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Column("emp_id"));
                 Assert.Equal("5|Eve|Fox|0", Rows("SELECT emp_id, first_name, last_name, pstatus FROM employee WHERE emp_id = 5").Single());
 
+                // Not printed as the query editor reads it: an empty pstatus, kept on the edit.
+                Exec("UPDATE employee SET pstatus = '' WHERE emp_id = 5");
                 Select(4);
                 string shown = null;
                 Ui.OnNextDialog(edit =>
@@ -448,6 +469,7 @@ namespace RenreRo.Tests
                 Item(space, "toolStripButton_Edit").PerformClick();
                 Assert.Equal("Eve", shown);
                 Assert.Equal("Fox-Lee", Cell(4, "last_name"));
+                Assert.Equal("", Cell(4, "pstatus"));
 
                 Select(4);
                 Ui.Press("Yes");

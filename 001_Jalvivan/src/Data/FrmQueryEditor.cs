@@ -1309,15 +1309,19 @@ cmb.Items.Add("Not Null");
                 string query = "";
                 if (inEditMode)
                 {
-                    // In edit mode the box text is stored as typed, together with the form's
-                    // current argList, useInputForm and SortOrder. The node's Tag is replaced so a
-                    // later select or run sees the new text. Edit mode ends only when the update
-                    // succeeds.
-                    if (updateQueryToDataSource(treeView_QueryList.SelectedNode.Text, txt_SQL.Text,argList,useInputForm,SortOrder))
+                    // In edit mode the box text is split at its sort clause (" Order By ...", as
+                    // a build writes it) into the query and SortOrder, and stored together with
+                    // the argList and useInputForm of the selected query. The node's Tag is
+                    // replaced so a later select or run sees the new text. Edit mode ends only
+                    // when the update succeeds.
+                    int sortAt = txt_SQL.Text.LastIndexOf(" Order By ", StringComparison.OrdinalIgnoreCase);
+                    query = sortAt < 0 ? txt_SQL.Text : txt_SQL.Text.Remove(sortAt);
+                    SortOrder = sortAt < 0 ? " " : txt_SQL.Text.Substring(sortAt);
+                    if (updateQueryToDataSource(treeView_QueryList.SelectedNode.Text, query,argList,useInputForm,SortOrder))
                     {
                         this.Dirty = true;
                         QueryClass qc = new QueryClass();
-                        qc.Query = txt_SQL.Text;
+                        qc.Query = query;
                         qc.SortOrder = SortOrder;
                         qc.QueryName = treeView_QueryList.SelectedNode.Text;
                         qc.inputArgList = argList;
@@ -1403,7 +1407,7 @@ cmb.Items.Add("Not Null");
             {
                 // On failure the error is shown and false is returned, so the caller leaves the
                 // tree and edit mode as they were.
-                this.DataSource.updateQuery_ToDataSource(customQuery, queryName, argumentList, this.useInputForm, sortOrder);
+                this.DataSource.updateQuery_ToDataSource(customQuery, queryName, argumentList, useInputForm, sortOrder);
                 this.DataSource.IsDirty = true;
            }
             catch (Exception ae)
@@ -1447,10 +1451,12 @@ cmb.Items.Add("Not Null");
             try
             {
                 // Shows the saved query with its sort clause appended. The "Query List" header has
-                // no Tag, so this access throws and the box is cleared instead. argList is
-                // replaced with the saved query's list, which Save stores back in edit mode.
+                // no Tag, so this access throws and the box is cleared instead. argList and
+                // useInputForm are replaced with the saved query's, which Save stores back in edit
+                // mode.
                 txt_SQL.Text = ((QueryClass)treeView_QueryList.SelectedNode.Tag).Query + " " + ((QueryClass)treeView_QueryList.SelectedNode.Tag).SortOrder;
                 argList = ((QueryClass)treeView_QueryList.SelectedNode.Tag).inputArgList;
+                useInputForm = ((QueryClass)treeView_QueryList.SelectedNode.Tag).UseInputForm;
             }
             catch (Exception te)
             {
