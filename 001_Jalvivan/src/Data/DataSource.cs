@@ -984,9 +984,13 @@ namespace JalviVan.Data
             return true;
         }
 
+        /// <summary>
+        /// Makes the next selected row the current record, as MoveNext moves to the next row.
+        /// </summary>
         public void MoveNext_PrintSelection()
         {
             currentRecord_PrintSelction++;
+            IsMultiRowValid();
         }
 
         public void ClearPrintSelectionCounter()

@@ -119,26 +119,31 @@ namespace JalviVan.Printing
             double mmTo96DPI = 96 / 25.4;
             double roomOffsetRatio = 0.96;
 
+            // PaperSize is always portrait, so a landscape format swaps its width and height.
+            Size paper = new Size(PrintEngine.Format.PageSettings.PaperSize.Width, PrintEngine.Format.PageSettings.PaperSize.Height);
+            if (PrintEngine.Format.PageSettings.Landscape)
+                paper = new Size(paper.Height, paper.Width);
+
             double panelWidth = pCells.Width;
             // Paper sizes are in hundredths of an inch, so 96 * size / 100 gives pixels at 96 DPI.
             // For example, an 827-wide sheet is about 794 px, and a 238 px panel gives a zoom of
             // about 0.30.
-            double paperWidth = 96.0 * PrintEngine.Format.PageSettings.PaperSize.Width / 100.0;
+            double paperWidth = 96.0 * paper.Width / 100.0;
             zoomFactorX = panelWidth / paperWidth;
 
             double panelHeight = pCells.Height;
-            double paperHeight = 96.0 * PrintEngine.Format.PageSettings.PaperSize.Height / 100.0;
+            double paperHeight = 96.0 * paper.Height / 100.0;
             zoomFactorY = panelHeight / paperHeight;
 
             // The area inside the margins is scaled, shrunk by 4% so the grid fits inside the
             // panel, then split evenly among the rows.
             cellHeight =
-                Convert.ToInt32((PrintEngine.Format.PageSettings.PaperSize.Height -
+                Convert.ToInt32((paper.Height -
                 PrintEngine.Format.PageSettings.Margins.Top -
                 PrintEngine.Format.PageSettings.Margins.Bottom) * zoomFactorY * roomOffsetRatio / PrintEngine.Rows);
 
             cellWidth =
-                Convert.ToInt32((PrintEngine.Format.PageSettings.PaperSize.Width -
+                Convert.ToInt32((paper.Width -
                 PrintEngine.Format.PageSettings.Margins.Left -
                 PrintEngine.Format.PageSettings.Margins.Right) * zoomFactorX * roomOffsetRatio / PrintEngine.Columns);
 

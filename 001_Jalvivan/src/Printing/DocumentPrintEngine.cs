@@ -489,7 +489,8 @@ namespace JalviVan.Printing
                             return;
                         }
                         Cell cell = this.Cells[cnt];
-                        if (!cell.Selected) continue;
+                        // A cell switched off stays blank; the record still moves on past its card.
+                        if (!cell.Selected) goto nextCell;
 
                         double pix = 3.7795275590551185;
 
@@ -549,6 +550,7 @@ namespace JalviVan.Printing
 
                         e.Graphics.EndContainer(s);
 
+                    nextCell:
                         // In double-sided mode each cell alternates between the sides. After the
                         // front is drawn, the back becomes current. After the back is drawn, the
                         // front returns, and for data-bound documents the record moves on.

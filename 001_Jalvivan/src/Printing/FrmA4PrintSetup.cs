@@ -210,7 +210,7 @@ namespace JalviVan.Printing
       if (checkBox_PrintSelected.Checked)
       {
         PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-        PrintEngine.Count = PrintEngine.ListRowIndexes.Count;
+        PrintEngine.Count = RowsToPrint(true).Count;
       }
       else
       {
@@ -279,11 +279,11 @@ namespace JalviVan.Printing
         else if (checkBox_PrintSelected.Checked)
         {
           PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-          PrintEngine.Count = PrintEngine.ListRowIndexes.Count;
+          PrintEngine.Count = RowsToPrint(true).Count;
         }
         else if (PrintEngine.Document.IsDataBound() && checkBox_BatchPrint.Checked)
         {
-          PrintEngine.Count = PrintEngine.Document.DataSource.RowsCount;
+          PrintEngine.Count = RowsToPrint(false).Count;
         }
         else
         {
@@ -508,6 +508,22 @@ namespace JalviVan.Printing
       }
       return counter;
 
+    }
+    /// <summary>
+    /// The rows the sheet prints, one a cell: the selected rows or all rows, less those already
+    /// printed when print status is on.
+    /// </summary>
+    private System.Collections.ArrayList RowsToPrint(bool selection)
+    {
+      DataSource source = PrintEngine.Document.DataSource;
+      System.Collections.ArrayList rows = new System.Collections.ArrayList();
+      for (int i = 0; i < (selection ? source.ListRowIndexes.Count : source.RowsCount); i++)
+      {
+        int row = selection ? Convert.ToInt32(source.ListRowIndexes[i]) : i;
+        if (!source.EnablePrintStatus || source.GetValue(source.TextField_PStatus, row) != "1")
+          rows.Add(row);
+      }
+      return rows;
     }
     #region Validate print
     private bool ValidateControls()
@@ -750,40 +766,27 @@ namespace JalviVan.Printing
     {
       bool result = true;
 
-      if (PrintEngine.MultiRowSelect)////Print selection
-      {
-        if (PrintEngine.Document.IsDataBound())////Document bound
-        {
-          PrintEngine.Document.DataSource.currentRecord_PrintSelction = 0;
-          while (PrintEngine.Document.DataSource.IsMultiRowValid())
-          {
-            PrintEngine.ResetPrinting();
-            if (AllowedToPrint())
-            {
-              if (PrintEngine.Print())
-                SetPrintStatus(true);
-            }
-            PrintEngine.Document.DataSource.MoveNext_PrintSelection();
-          }
-          PrintEngine.Document.DataSource.ClearPrintSelectionCounter();
-        }
-      }
-
-      else if (PrintEngine.BatchPrint) ////Batch printing
+      if (PrintEngine.MultiRowSelect || PrintEngine.BatchPrint)////Print selection or batch printing: each row to print in its cell
       {
         if (PrintEngine.IsDocumentDataBound())
         {
-          while (PrintEngine.Document.DataSource.IsRowValid())
-          {
-            PrintEngine.ResetPrinting();
-            if (AllowedToPrint())
-            {
-              if (PrintEngine.Print())
+          DataSource source = PrintEngine.Document.DataSource;
+          System.Collections.ArrayList selected = source.ListRowIndexes;
+          source.ListRowIndexes = RowsToPrint(PrintEngine.MultiRowSelect);
+          PrintEngine.MultiRowSelect = true;
+          source.ClearPrintSelectionCounter();
+          PrintEngine.ResetPrinting();
+          // The engine moves to the next row after each cell; each row whose cell was left on (the front's
+          // cell for both sides) is printed and marked.
+          if (source.IsMultiRowValid() && PrintEngine.Print())
+            for (int i = 0; i < source.ListRowIndexes.Count; i++)
+              if (PrintEngine.Cells[PrintEngine.UseDoubleSidedPrinting ? 2 * i : i].Selected)
+              {
+                source.currentRecord = Convert.ToInt32(source.ListRowIndexes[i]);
                 SetPrintStatus(true);
-            }
-            PrintEngine.Document.DataSource.MoveNext();
-          }
-          PrintEngine.Document.DataSource.currentRecord--;
+              }
+          source.ListRowIndexes = selected;
+          source.ClearPrintSelectionCounter();
         }
       }
       else
@@ -888,11 +891,11 @@ namespace JalviVan.Printing
           else if (checkBox_PrintSelected.Checked)
           {
             PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-            PrintEngine.Count = PrintEngine.ListRowIndexes.Count;
+            PrintEngine.Count = RowsToPrint(true).Count;
           }
           else if (PrintEngine.Document.IsDataBound() && checkBox_BatchPrint.Checked)
           {
-            PrintEngine.Count = PrintEngine.Document.DataSource.RowsCount;
+            PrintEngine.Count = RowsToPrint(false).Count;
           }
           else
           {
@@ -908,11 +911,11 @@ namespace JalviVan.Printing
           else if (checkBox_PrintSelected.Checked)
           {
             PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-            PrintEngine.Count = PrintEngine.ListRowIndexes.Count * 2;
+            PrintEngine.Count = RowsToPrint(true).Count * 2;
           }
           else if (PrintEngine.Document.IsDataBound() && checkBox_BatchPrint.Checked)
           {
-            PrintEngine.Count = PrintEngine.Document.DataSource.RowsCount * 2;
+            PrintEngine.Count = RowsToPrint(false).Count * 2;
           }
           else
           {
@@ -978,11 +981,11 @@ namespace JalviVan.Printing
         else if (checkBox_PrintSelected.Checked)
         {
           PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-          PrintEngine.Count = PrintEngine.ListRowIndexes.Count;
+          PrintEngine.Count = RowsToPrint(true).Count;
         }
         else if (PrintEngine.Document.IsDataBound() && checkBox_BatchPrint.Checked)
         {
-          PrintEngine.Count = PrintEngine.Document.DataSource.RowsCount;
+          PrintEngine.Count = RowsToPrint(false).Count;
         }
         else
         {
@@ -1003,11 +1006,11 @@ namespace JalviVan.Printing
         else if (checkBox_PrintSelected.Checked)
         {
           PrintEngine.ListRowIndexes = PrintEngine.Document.DataSource.ListRowIndexes;
-          PrintEngine.Count = PrintEngine.ListRowIndexes.Count * 2;
+          PrintEngine.Count = RowsToPrint(true).Count * 2;
         }
         else if (PrintEngine.Document.IsDataBound() && checkBox_BatchPrint.Checked)
         {
-          PrintEngine.Count = PrintEngine.Document.DataSource.RowsCount * 2;
+          PrintEngine.Count = RowsToPrint(false).Count * 2;
         }
         else
         {
