@@ -40,6 +40,9 @@ enc="${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/software/brarivo mod
 i=1; for n in Fargo Nisca Hitachi MAGICARD IDXPRESS Custom; do
   mkdir -p "$enc/$i" && printf '<values>\n<value name="Name"\ntype="string">%s</value>\n</values>\n' $n >"$enc/$i/values.xml"; i=$((i+1))
 done
+# Mono's file dialog opens in the folder it last used (~/.mono/mwf_config) and stops on a message box when
+# that folder is gone (a removed clone), so the tests start without it.
+sed -i '/name="LastFolder"/d' ~/.mono/mwf_config 2>/dev/null
 # Licence-activation server stand-in (refuses every activation), on the port of RenreRoServiceLink in App.config.
 port=$(sed -n 's|.*key="RenreRoServiceLink" value="http://127.0.0.1:\([0-9]*\)/.*|\1|p' App.config)
 mono stubs/ActivationServer/bin/Debug/net48/ActivationServer.exe $port >/tmp/renrero-activation.log 2>&1 & actpid=$!

@@ -340,6 +340,7 @@ namespace RenreRo.Tests
         [Fact]
         public void TextToolbarFormatsTheSelectedTextInAllNinePositions()
         {
+            SetView("ShowData", false);    // the card area as wide as the window
             Start();
             NewCard();
             var text = SelectedText();
