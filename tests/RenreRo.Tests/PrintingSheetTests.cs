@@ -95,6 +95,10 @@ namespace RenreRo.Tests
                         Ui.Find<Button>(f, "btEditFormat").PerformClick();
                         cols = Ui.Find<ComboBox>(f, "cbNoofcols").Text;
                         rows = Ui.Find<ComboBox>(f, "cbNoofrows").Text;
+                        // Batch Print ticked and unticked, then Print Selected again: the cells are counted anew.
+                        Ui.Find<CheckBox>(f, "checkBox_BatchPrint").Checked = true;
+                        Ui.Find<CheckBox>(f, "checkBox_BatchPrint").Checked = false;
+                        Ui.Find<CheckBox>(f, "checkBox_PrintSelected").Checked = true;
                         // The second cell switched off in the preview.
                         var selector = Ui.Find<CellsSelector>(f, "cellsSelector1");
                         var cell = (Rectangle)typeof(CellsSelector).GetMethod("RectFromCell", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -235,7 +235,7 @@ namespace RenreRo.Tests
             try
             {
                 string[] added = null, afterAdminRemove = null;
-                bool printKept = false;
+                bool printKept = false, boxFits = false;
                 UserManagement(main, (users, list) =>
                 {
                     Ui.OnNextDialog(add =>
@@ -244,6 +244,9 @@ namespace RenreRo.Tests
                         Ui.Find<TextBox>(add, "txt_Password").Text = "pw1";
                         Ui.Find<CheckBox>(add, "chk_NewCard").Checked = true;
                         Ui.Find<CheckBox>(add, "chk_Print").Checked = true;
+                        var box = Ui.Find<CheckBox>(add, "chk_UserManagement");
+                        // Its text on one line beside a check mark as wide as the box is high.
+                        boxFits = box.Width >= TextRenderer.MeasureText(box.Text, box.Font).Width + box.Height;
                         Ui.Find<Button>(add, "btn_Save").PerformClick();
                     });
                     Ui.Find<Button>(users, "btn_Add").PerformClick();
@@ -265,19 +268,27 @@ namespace RenreRo.Tests
                     Ui.Find<Button>(users, "btn_Close").PerformClick();
                 });
                 Assert.Equal(new[] { "admin", "clerk" }, added);
-                Assert.True(printKept);
+                Assert.True(printKept && boxFits);
                 Assert.Contains("admin", afterAdminRemove);
 
+                // A new card open, which Log Out closes unsaved: the title names no card after it.
+                Ui.OnNextDialog(f => Ui.Find<Button>(f, "btOk").PerformClick());
+                Ui.Item(main, "tNew").PerformClick();
                 string oldPasswordError = null;
-                Ui.OnNextDialog(login =>
+                Ui.OnNextDialog(prompt =>
                 {
-                    LogIn(login, "clerk", "pw1");
-                    oldPasswordError = Ui.Find<Label>(login, "lbl_Error").Text;
-                    LogIn(login, "clerk", "pw2");
+                    Ui.OnNextDialog(login =>
+                    {
+                        LogIn(login, "clerk", "pw1");
+                        oldPasswordError = Ui.Find<Label>(login, "lbl_Error").Text;
+                        LogIn(login, "clerk", "pw2");
+                    });
+                    prompt.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
                 });
                 Ui.Find<Button>(main, "btnLogOut").PerformClick();
                 Assert.Equal("Invalid user name or password", oldPasswordError);
                 Assert.Equal("User: clerk", Ui.Find<StatusBar>(main, "statusBar1").Panels[1].Text);
+                Assert.Equal("RenreRo (Demo Version)", main.Text);
                 Assert.False(Menu(main, "userManagementToolStripMenuItem").Enabled);
                 Assert.True(Ui.Item(main, "tNew").Enabled && Ui.Item(main, "tPrint").Enabled && Ui.Find<Button>(main, "btnNewDocument").Enabled);
                 Assert.False(Ui.Item(main, "optionsToolStripMenuItem").Enabled);

@@ -773,7 +773,8 @@ namespace JalviVan.Controls
                 DoCloseDocument();
                 documnetClosed = true;
             }
-
+            if (documnetClosed == true)
+                SetFormCaption.Invoke("");
 
             return documnetClosed;
         }

@@ -959,6 +959,9 @@ namespace JalviVan.Printing
         checkBox_BatchPrint.Enabled = true;
         checkBox_Print.Enabled = true;
       }
+      radioButton_Front_CheckedChanged(sender, e);
+      radioButton_Back_CheckedChanged(sender, e);
+      radioButton_FrontBack_CheckedChanged(sender, e);
     }
 
     private void cbPrinters_SelectedIndexChanged(object sender, EventArgs e)

@@ -185,6 +185,7 @@ namespace Jalvivan.UserManagement
             // 
             // chk_UserManagement
             // 
+            this.chk_UserManagement.AutoSize = true;
             this.chk_UserManagement.Location = new System.Drawing.Point(10, 18);
             this.chk_UserManagement.Name = "chk_UserManagement";
             this.chk_UserManagement.Size = new System.Drawing.Size(125, 20);
@@ -262,6 +263,7 @@ namespace Jalvivan.UserManagement
             this.ShowInTaskbar = false;
             this.Text = "User";
             this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
