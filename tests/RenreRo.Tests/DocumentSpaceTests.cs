@@ -450,7 +450,7 @@ namespace RenreRo.Tests
             Ui.OnNextDialog(f =>
             {
                 demo = Ui.Press("OK");
-                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                Ui.Answer(f, "Yes");
             });
             Ribbon("btnClose");
             Assert.Equal("Not Available in Demo Version", demo.Text);

@@ -21,7 +21,7 @@ namespace RenreRo.Tests
                 Ui.OnNextDialog(box =>
                 {
                     Ui.OnNextDialog(f => Ui.Find<Button>(f, "btPrint").PerformClick());
-                    box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    Ui.Answer(box, "Yes");
                 });
                 card.Click("tPrint");
                 var pdfs = PrintingCard.NewPdfs(before);

@@ -21,7 +21,7 @@ namespace RenreRo.Tests
             Ui.OnNextDialog(dongle =>
             {
                 asked = Ui.Press("OK");    // You are going to print ... cards
-                dongle.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                Ui.Answer(dongle, "Yes");
             });
             Ui.Find<Button>(f, "btPrint").PerformClick();
             return asked;

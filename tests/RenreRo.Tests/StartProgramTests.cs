@@ -283,7 +283,7 @@ namespace RenreRo.Tests
                         oldPasswordError = Ui.Find<Label>(login, "lbl_Error").Text;
                         LogIn(login, "clerk", "pw2");
                     });
-                    prompt.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                    Ui.Answer(prompt, "No");
                 });
                 Ui.Find<Button>(main, "btnLogOut").PerformClick();
                 Assert.Equal("Invalid user name or password", oldPasswordError);

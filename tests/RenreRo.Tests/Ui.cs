@@ -41,7 +41,13 @@ namespace RenreRo.Tests
         /// <summary>Answers the next MessageBox (or dialog) with the button of this text, e.g. "OK", "Yes", "No".</summary>
         public static Asked Press(string button)
         {
-            return OnNextDialog(f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick());
+            return OnNextDialog(f => Answer(f, button));
+        }
+
+        /// <summary>Answers a MessageBox (or dialog) that is up with the button of this text.</summary>
+        public static void Answer(Form dialog, string button)
+        {
+            dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         }
 
         /// <summary>Answers the next open/save file dialog (Mono's own dialog form) with this file.</summary>
