@@ -595,6 +595,9 @@ namespace JalviVan.Controls
         {
             try
             {
+                // No font name is chosen, so there is nothing to apply.
+                if (cmbFontName.SelectedIndex < 0)
+                    return;
                 // Same style rebuild as the style buttons, so a change of font name keeps the
                 // current bold, italic and underline.
                 FontStyle fs = FontStyle.Regular;
