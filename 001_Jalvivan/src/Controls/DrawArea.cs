@@ -571,6 +571,7 @@ namespace JalviVan.Controls
 				Brush tGround = new TextureBrush(bitmap);
 				g.FillPath(tGround, path);
 				tGround.Dispose();
+				bitmap.Dispose();
 			}
 
 			Pen pen = new Pen(bColor, width);
