@@ -242,7 +242,7 @@ namespace RenreRo.Tests
                 photo.Save(file);
             }
             DrawObject image = Draw("ToolImage", new Rectangle(20, 20, 120, 60));
-            Color tuned = Color.Empty, dark = Color.Empty;
+            Color tuned = Color.Empty, dark = Color.Empty, corner = Color.Empty;
             Edit(image, f =>
             {
                 var preview = Ui.Find<PictureBox>(f, "pictureBox_Preview");
@@ -259,10 +259,12 @@ namespace RenreRo.Tests
                 Ui.OnNextDialog(tune =>
                 {
                     Ui.Find<CheckBox>(tune, "check_Greyscale").Checked = true;
+                    Ui.Find<CheckBox>(tune, "checkBox_RoundCorner").Checked = true;
                     Ui.Find<Button>(tune, "btn_OK").PerformClick();
                 });
                 Ui.Find<Button>(f, "btn_Tune").PerformClick();
                 tuned = ((Bitmap)preview.Image).GetPixel(5, 10);
+                corner = ((Bitmap)preview.Image).GetPixel(0, 0);
                 Ui.OnNextDialog(enhance =>
                 {
                     Ui.Find<CheckBox>(enhance, "check_Crop").Checked = true;
@@ -277,6 +279,7 @@ namespace RenreRo.Tests
             // A dark tune keeps a pure red pixel red.
             Assert.Equal(Color.FromArgb(195, 0, 0).ToArgb(), dark.ToArgb());
             Assert.True(tuned.R == tuned.G && tuned.G == tuned.B && tuned.R > 0, "tuned " + tuned);
+            Assert.Equal(0, corner.A);
             Assert.Equal(file, ((DrawImage)image).PicturePath);
             Rectangle r = Bounds(image);
             r.Inflate(-3, -3);

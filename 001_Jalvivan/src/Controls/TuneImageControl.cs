@@ -116,7 +116,7 @@ namespace JalviVan.Controls
                 if (OriginalImage != null)
                 {
                     // Filters work on a clone, so OriginalImage is never altered. Zero adjustments
-                    // skip their filter. The order is brightness, contrast, grey, then rotation.
+                    // skip their filter. The order is brightness, contrast, grey, rotation, then round corners.
                     Bitmap finalBitmap = (Bitmap)OriginalImage.Clone();
                     if (BrightnessValue != 0)
                         finalBitmap = Objects.TuneImage.Brightness(finalBitmap, Convert.ToInt32(BrightnessValue));
@@ -127,6 +127,8 @@ namespace JalviVan.Controls
 
                     // Always applied, even when "None" has set Rotation to 360.
                     finalBitmap = Extra_Work.ImageProcessing.RotateImage(Rotation, finalBitmap);
+                    if (UseRoundCorner)
+                        finalBitmap = (Bitmap)OvalImage(finalBitmap, ArcRadius);
 
                     // FinalImage keeps the full-size result, while the picture box only gets a
                     // thumbnail. Any exception before this line leaves both unchanged.
