@@ -1579,7 +1579,7 @@ namespace JalviVan.Core
                     {
                         //insert memento here for undo
                         History.Do(new EditDrawObjectMemento(GetDrawObjectIndex(drawobj), drawobj));
-                        drawObj.Move((p.X - drawobj.PointArray[0].X), 0);//;
+                        drawObj.Move(0, (p.Y - drawobj.PointArray[0].Y));//;
 
                     }
                 }
@@ -2088,7 +2088,7 @@ namespace JalviVan.Core
                     {
                         //insert memento here for undo
                         History.Do(new EditDrawObjectMemento(GetDrawObjectIndex(drawobj), drawobj));
-                        drawObj.Move((p.X - drawobj.StartPoint.X), 0);//;
+                        drawObj.Move((p.X - Math.Min(drawobj.StartPoint.X, drawobj.EndPoint.X)), 0);//;
                     }
                 }
 
@@ -2203,7 +2203,7 @@ namespace JalviVan.Core
                     {
                         //insert memento here for undo
                         History.Do(new EditDrawObjectMemento(GetDrawObjectIndex(drawobj), drawobj));
-                        drawObj.Move((p.X - drawobj.EndPoint.X), 0);//;
+                        drawObj.Move((p.X - Math.Max(drawobj.StartPoint.X, drawobj.EndPoint.X)), 0);//;
                     }
                 }
                 else if (drawObj is DrawRoundedRectangle)
