@@ -78,11 +78,12 @@ namespace JalviVan.Data
 					this.Close();
 				}
 
-				ShowHidePrintStatus();
-				// This runs after ShowHidePrintStatus. For any version other than 1, the tracking
-				// box therefore ends unchecked, the date-time and text selections are cleared, and
-				// the first key column is selected.
+				// Initialize runs first so that the stored date-time and text column names and the
+				// tracking state are applied after the defaults.
 				Initialize();
+				if (!string.IsNullOrEmpty(this.DateTimeField)) this.comboBox_DateTime.Text = this.DateTimeField;
+				if (!string.IsNullOrEmpty(this.TextField)) this.comboBox_Text.Text = this.TextField;
+				ShowHidePrintStatus();
 			}
 			catch (Exception ex)
 			{
