@@ -68,6 +68,11 @@ namespace SecuGen.FDxSDKPro.Windows
             return (int)SGFPMError.ERROR_NONE;
         }
 
+        public int CloseDevice()
+        {
+            return (int)SGFPMError.ERROR_NONE;
+        }
+
         public int GetDeviceInfo(SGFPMDeviceInfoParam info)
         {
             info.ImageWidth = Width;

@@ -291,6 +291,12 @@ namespace JalviVan.Fingerprint
         #region DISPOSE
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (m_FPM != null))
+            {
+                m_FPM.EnableAutoOnEvent(false, 0);
+                m_FPM.CloseDevice();
+                m_FPM = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

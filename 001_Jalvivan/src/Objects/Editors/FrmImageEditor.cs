@@ -270,6 +270,7 @@ namespace JalviVan.Objects.Editors
                 radioButton_Fingerprint.Checked = true;
                 ShowPreview();
             }
+            dlg.Dispose();
         }
 
         private void btn_Signature_Click(object sender, EventArgs e)
