@@ -145,6 +145,10 @@ namespace RenreRo.Tests
                 Ui.Find<NumericUpDown>(f, "numericUpDown_Radius").Value = 30;
             });
             Assert.True(Reddish(Center(Drawn(), shape)));
+            // Undo of Bring to Front restores a serialized copy of the card's objects.
+            Ui.Item(main, "tBringToFront").PerformClick();
+            Undo();
+            Assert.Equal(30, Card.Items[0].ArcRadius);
             Undo();
             Assert.False(Reddish(Center(Drawn(), Card.Items[0])));
         }

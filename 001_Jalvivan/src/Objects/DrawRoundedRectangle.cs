@@ -389,6 +389,7 @@ namespace JalviVan.Objects
 			info.AddValue("FillColor", FillColor);
 			info.AddValue("LockObject_RoundedRectangle", LockObject_RoundedRectangle);
 			info.AddValue("Transparent", this.Transparent);
+			info.AddValue("CornerRadius", ArcRadius);
 		}
 		/// <summary>
 		/// Each value has its own try, so a stream missing a key keeps the default for that value
@@ -424,6 +425,11 @@ namespace JalviVan.Objects
 			try
 			{
 				Transparent =  info.GetBoolean("Transparent");
+			}
+			catch (Exception){}
+			try
+			{
+				ArcRadius = info.GetDouble("CornerRadius");
 			}
 			catch (Exception){}
 		}
