@@ -105,12 +105,11 @@ namespace JalviVan.Objects
 		}
 		public override void Draw(Graphics g)
 		{ 
-			StringFormat d = new StringFormat();
 			DrawFormat.Alignment = StringAlignment.Center;	
 			if(Direction == TextDirection.Vertical) 
 				DrawFormat = new StringFormat(StringFormatFlags.DirectionVertical); 
-			SizeF = g.MeasureString(Text, Font, Location, d);  
-			RectangleF = new RectangleF(Location, SizeF); 
+			SizeF = g.MeasureString(Text, Font, Location, DrawFormat);  
+			RectangleF = new RectangleF(Direction == TextDirection.Vertical ? Location : new PointF(Location.X - SizeF.Width / 2, Location.Y), SizeF); 
 			g.DrawString(Text, Font, new SolidBrush(this.BackColor),Location.X,Location.Y ,DrawFormat); 
 		}
 		protected void SetLocation(int x, int y)
