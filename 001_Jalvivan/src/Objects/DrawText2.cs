@@ -888,12 +888,12 @@ namespace JalviVan.Objects
 				// width. Shrinking only starts once the text overflows that side.
 				if (Direction == TextDirection.Vertical)
 				{
-					if (measuredsize.Height > Rectangle.Height)
+					if (measuredsize.Height > r.Height && r.Width > 0 && r.Height > 0)
 					{
 						// The 0.99 factor leaves a 1% margin so the scaled text falls just inside
 						// the box.
-						float height = Rectangle.Height * 0.99f;
-						float width = Rectangle.Width * 0.99f;
+						float height = r.Height * 0.99f;
+						float width = r.Width * 0.99f;
 						Font ModifiedFont1 = Font;
 						
 						//Textbox height or width can never be less than the evaluated font height or width
@@ -913,10 +913,10 @@ namespace JalviVan.Objects
 				}
 				else
 				{
-					if (measuredsize.Width > Rectangle.Width)
+					if (measuredsize.Width > r.Width && r.Width > 0 && r.Height > 0)
 					{
-						float height = Rectangle.Height * 0.99f;
-						float width = Rectangle.Width * 0.99f;
+						float height = r.Height * 0.99f;
+						float width = r.Width * 0.99f;
 						Font ModifiedFont1 = Font;
 						
 						//Textbox height or width can never be less than the evaluated font height or width
