@@ -26,6 +26,7 @@ namespace JalviVan.Signature
         string data;
         string data2;
         string _DataFieldName = "";
+        bool captureFailed;
 
         private AxSIGPLUSLib.AxSigPlus axSigPlus1;
         private System.Windows.Forms.Button btn_OK;
@@ -99,9 +100,10 @@ namespace JalviVan.Signature
         void captureSignature()
         {
             axSigPlus1.ClearSigWindow(1);
+            captureFailed = false;
 
-            // Any failure, including Convert.ToInt16 overflow on values above 32767, is swallowed,
-            // and the tablet reset below still runs.
+            // Any failure, including Convert.ToInt16 overflow on values above 32767, is recorded in
+            // captureFailed, and the tablet reset below still runs.
             try
             {
                 axSigPlus1.TabletState = 0;
@@ -154,6 +156,7 @@ namespace JalviVan.Signature
             }
             catch (Exception)
             {
+                captureFailed = true;
             }
 
             // This returns the LCD and tablet to their idle state whether or not the capture
@@ -213,9 +216,15 @@ namespace JalviVan.Signature
         private void btn_OK_Click(object sender, EventArgs e)
         {
             captureSignature();
-            // This replaces the button's designer Cancel, so the caller gets OK even when the
-            // capture failed.
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            // This replaces the button's designer Cancel, so the caller gets OK only when the
+            // capture succeeded.
+            if (captureFailed)
+            {
+                MessageBox.Show(this, "The signature could not be captured.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            }
+            else
+                DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private void button_Settings_Click(object sender, EventArgs e)

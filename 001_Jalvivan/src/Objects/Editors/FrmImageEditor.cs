@@ -279,7 +279,6 @@ namespace JalviVan.Objects.Editors
             dlg.StartPosition = FormStartPosition.CenterParent;
             dlg.SignatureDetailsObj = signatureDetailsObj;
             dlg.DataFieldName = comboBox_Column.Text;
-            // The capture dialog answers OK even when nothing was captured.
             if (dlg.ShowDialog() == DialogResult.OK && dlg.SignatureImage != null)
             {
                 signatureDetailsObj = dlg.SignatureDetailsObj;
