@@ -57,6 +57,15 @@ namespace JalviVan.UndoRedo
                     if (listType != null)
                     {
                         System.Collections.IList list = (System.Collections.IList)fi[i].GetValue(obj);
+                        // A list that was copied by reference gets its own instance, so the copy
+                        // does not share items with the source.
+                        if (ReferenceEquals(list, enumerable))
+                        {
+                            list = (System.Collections.IList)Activator.CreateInstance(list.GetType());
+                            foreach (object entry in enumerable)
+                                list.Add(entry);
+                            fi[i].SetValue(obj, list);
+                        }
 
                         // Items are matched to the copy by position j; items that are not
                         // cloneable keep their shared reference.
@@ -73,11 +82,21 @@ namespace JalviVan.UndoRedo
                     }
                     else if (dictType != null)
                     {
+                        System.Collections.IDictionary source = (System.Collections.IDictionary)enumerable;
                         System.Collections.IDictionary dict = (System.Collections.IDictionary)fi[i].GetValue(obj);
+                        // A dictionary that was copied by reference gets its own instance, so the
+                        // copy does not share values with the source.
+                        if (ReferenceEquals(dict, source))
+                        {
+                            dict = (System.Collections.IDictionary)Activator.CreateInstance(dict.GetType());
+                            foreach (System.Collections.DictionaryEntry entry in source)
+                                dict.Add(entry.Key, entry.Value);
+                            fi[i].SetValue(obj, dict);
+                        }
                         j = 0;
 
                         // Dictionary values are replaced by key; keys are never cloned.
-                        foreach (System.Collections.DictionaryEntry de in enumerable)
+                        foreach (System.Collections.DictionaryEntry de in source)
                         {
                             t = de.Value.GetType().GetInterface("ICloneable", true);
                             if (t != null)
