@@ -298,15 +298,22 @@ namespace RenreRo.Tests
                 Ui.Find<Button>(main, "btnLogOut").PerformClick();
                 Assert.Equal("User: admin", Ui.Find<StatusBar>(main, "statusBar1").Panels[1].Text);
                 string[] removed = null;
+                string shownUser = null;
                 UserManagement(main, (users, list) =>
                 {
                     Select(list, "clerk");
                     Ui.Press("Yes");
                     Ui.Find<Button>(users, "btn_Delete").PerformClick();
                     removed = Users(list);
+                    // Edit has no row to open now, so the next dialog is Add's, with no user in it.
+                    Ui.OnNextDialog(form => { shownUser = Ui.Find<TextBox>(form, "txt_UserName").Text; Ui.Answer(form, "Cancel"); });
+                    Ui.Find<Button>(users, "btn_Edit").PerformClick();
+                    if (shownUser == null)
+                        Ui.Find<Button>(users, "btn_Add").PerformClick();
                     Ui.Find<Button>(users, "btn_Close").PerformClick();
                 });
                 Assert.Equal(new[] { "admin" }, removed);
+                Assert.Equal("", shownUser);
             }
             finally
             {

@@ -72,10 +72,11 @@ namespace Jalvivan.UserManagement
 		}
 		private void listView_Users_SelectedIndexChanged(object sender, System.EventArgs e)//User select validation
 		{
-			// Only a non-empty selection replaces listSelection; an empty one keeps the previous
-			// row's tag.
+			// A non-empty selection replaces listSelection; an empty one clears it.
 			if (listView_Users.SelectedItems.Count>0)
 				listSelection = (ArrayList)listView_Users.SelectedItems[0].Tag;
+			else
+				listSelection = new ArrayList();
 		}
 		private bool DeleteRecordFromDatabase(string value)														//Function to delete record from database
 		{
@@ -123,7 +124,10 @@ namespace Jalvivan.UserManagement
                         // The row leaves the list only after the database delete succeeds, so the
                         // list and the table stay in step.
                         if (DeleteRecordFromDatabase(listView_Users.SelectedItems[0].Text.ToString()))
+                        {
                             listView_Users.SelectedItems[0].Remove();
+                            listSelection = new ArrayList();
+                        }
                     }
                 }
             }
