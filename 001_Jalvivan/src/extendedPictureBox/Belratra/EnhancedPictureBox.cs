@@ -101,10 +101,14 @@ namespace extendedPictureBox.Belratra
                 {
                     Point chk = ConvertPointToImage(selection.Location);
                     Rectangle chk_rec = new Rectangle(chk, selection.Size);
+                    chk_rec.Intersect(new Rectangle(Point.Empty, Image.Size));
                     // Clone needs the rectangle to lie inside the bitmap, and the cast needs Image
                     // to be a Bitmap.
-                    Bitmap newBitmap = ((Bitmap)Image).Clone(chk_rec, Image.PixelFormat);
-                    Clipboard.SetImage(newBitmap);
+                    if (chk_rec.Width > 0 && chk_rec.Height > 0)
+                    {
+                        Bitmap newBitmap = ((Bitmap)Image).Clone(chk_rec, Image.PixelFormat);
+                        Clipboard.SetImage(newBitmap);
+                    }
                 }
                 else if (SizeMode == PictureBoxSizeMode.Normal)
                 {
