@@ -944,7 +944,7 @@ namespace JalviVan.Controls
         }
         #endregion
 
-        #region xyz
+        #region Print, import and file buttons
 
         /// <summary>
         /// Event Handler for ToolStripButton - Print
