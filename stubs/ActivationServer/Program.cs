@@ -1,5 +1,5 @@
 // Stands in for the licence-activation web service (IPrinterInfo, SOAP 1.2 over HTTP, as the
-// WSHttpBinding client in 003_SoftwareLockerRenreRoActivation/src/Reference.cs calls it).
+// WSHttpBinding client in SoftwareLocker/RenreRoActivation/Reference.cs calls it).
 // It listens on 127.0.0.1 only, on the port given as its argument, and refuses every activation.
 using System;
 using System.Net;
