@@ -76,13 +76,13 @@ namespace JalviVan.Tools
                 DrawObject selectedObject = drawArea.Document.Items.GetSelectedObject(i);
                 if (!selectedObject.IsLocked())
                 {
-                    int num4 = selectedObject.HitTest(point);
+                    int handleNumber = selectedObject.HitTest(point);
                     // A positive hit-test result is taken as a handle number.
-                    if (num4 > 0)
+                    if (handleNumber > 0)
                     {
                         this.selectMode = SelectionMode.Size;
                         this.resizedObject = selectedObject;
-                        this.resizedObjectHandle = num4;
+                        this.resizedObjectHandle = handleNumber;
                         // Resizing acts on one object only, so the rest of the selection is
                         // dropped.
                         drawArea.Document.Items.UnselectAll();
@@ -94,11 +94,11 @@ namespace JalviVan.Tools
             }
             if (this.selectMode == SelectionMode.None)
             {
-                int num5 = drawArea.Document.Items.Count;
+                int itemCount = drawArea.Document.Items.Count;
                 DrawObject drawObject = null;
                 // Index order decides which object gets the click when bodies overlap. A result of
                 // zero counts as a body hit.
-                for (int j = 0; j < num5; j++)
+                for (int j = 0; j < itemCount; j++)
                 {
                     if (drawArea.Document.Items[j].HitTest(point) == 0)
                     {
@@ -166,10 +166,10 @@ namespace JalviVan.Tools
                     Cursor cursor = null;
                     for (int j = 0; j < drawArea.Document.Items.Count; j++)
                     {
-                        int num11 = drawArea.Document.Items[j].HitTest(point);
-                        if (num11 > 0)
+                        int handleNumber = drawArea.Document.Items[j].HitTest(point);
+                        if (handleNumber > 0)
                         {
-                            cursor = drawArea.Document.Items[j].GetHandleCursor(num11);
+                            cursor = drawArea.Document.Items[j].GetHandleCursor(handleNumber);
                             break;
                         }
                     }
@@ -208,8 +208,8 @@ namespace JalviVan.Tools
                     }
                     if ((this.selectMode == SelectionMode.Move) || this.forceTomove)
                     {
-                        int num12 = drawArea.Document.Items.SelectionCount;
-                        if (num12 == 1)
+                        int selectionCount = drawArea.Document.Items.SelectionCount;
+                        if (selectionCount == 1)
                         {
                             DrawObject selectedObject = drawArea.Document.Items.GetSelectedObject(0);
                             if (!selectedObject.IsLocked())
@@ -219,8 +219,8 @@ namespace JalviVan.Tools
                                 // the mouse is released in Move mode.
                                 if (((deltaX != 0) | (deltaY != 0)) & !this.inMouseMove)
                                 {
-                                    int num14 = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
-                                    drawArea.Document.History.Do(new EditDrawObjectMemento(num14, selectedObject));
+                                    int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
+                                    drawArea.Document.History.Do(new EditDrawObjectMemento(index, selectedObject));
                                     this.inMouseMove = true;
                                 }
                                 selectedObject.Move(deltaX, deltaY);
@@ -236,15 +236,15 @@ namespace JalviVan.Tools
                                 drawArea.Document.History.BeginCompoundDo();
                                 this.canEndMemento = true;
                             }
-                            for (int k = 0; k < num12; k++)
+                            for (int k = 0; k < selectionCount; k++)
                             {
-                                DrawObject obj4 = drawArea.Document.Items.GetSelectedObject(k);
-                                if (!obj4.IsLocked())
+                                DrawObject selectedObject = drawArea.Document.Items.GetSelectedObject(k);
+                                if (!selectedObject.IsLocked())
                                 {
                                     if (((deltaX != 0) | (deltaY != 0)) & !this.inMouseMove)
                                     {
-                                        int num16 = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)obj4));
-                                        drawArea.Document.History.Do(new EditDrawObjectMemento(num16, obj4));
+                                        int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
+                                        drawArea.Document.History.Do(new EditDrawObjectMemento(index, selectedObject));
                                     }
                                     drawArea.Document.Items.GetSelectedObject(k).Move(deltaX, deltaY);
                                 }
@@ -256,7 +256,7 @@ namespace JalviVan.Tools
                                 this.canEndMemento = false;
                             }
                         }
-                        if (num12 == 1)
+                        if (selectionCount == 1)
                         {
                             drawArea.Document.firstObject = drawArea.Document.Items.GetSelectedObject(0);
                         }
@@ -329,8 +329,8 @@ namespace JalviVan.Tools
                     {
                         if (selectedObject.GetType().Name == "DrawText2")
                         {
-                            JalviVan.Objects.Editors.FrmTextEditor editor2 = (JalviVan.Objects.Editors.FrmTextEditor)editor;
-                            drawArea.CallSetTextFormatEvent(editor2.Font, editor2.Position);
+                            JalviVan.Objects.Editors.FrmTextEditor textEditor = (JalviVan.Objects.Editors.FrmTextEditor)editor;
+                            drawArea.CallSetTextFormatEvent(textEditor.Font, textEditor.Position);
                         }
                     }
                 }
@@ -339,17 +339,17 @@ namespace JalviVan.Tools
             {
                 // This factor equals 96/25.4. For example, Width 85.6 at zoom 1 gives 323.53,
                 // which becomes 324 pixels. Convert.ToInt32 rounds halves to even.
-                double num = 3.779527559055118;
-                JalviVan.Core.FrmDocumentPropertiesEditor editor2 = new JalviVan.Core.FrmDocumentPropertiesEditor();
-                ((Form)editor2).StartPosition = FormStartPosition.CenterScreen;
-                editor2.Document = drawArea.Document;
+                double pixelsPerMm = 3.779527559055118;
+                JalviVan.Core.FrmDocumentPropertiesEditor propertiesEditor = new JalviVan.Core.FrmDocumentPropertiesEditor();
+                ((Form)propertiesEditor).StartPosition = FormStartPosition.CenterScreen;
+                propertiesEditor.Document = drawArea.Document;
                 // LoadingFromCard stays true only while the dialog is shown and the area is
                 // resized.
-                editor2.Document.LoadingFromCard = true;
-                ((Form)editor2).ShowDialog();
-                drawArea.Size = new Size(Convert.ToInt32((double)((num * (double)drawArea.Document.Width) * drawArea.Zoom)), Convert.ToInt32((double)((num * (double)drawArea.Document.Height) * drawArea.Zoom)));
+                propertiesEditor.Document.LoadingFromCard = true;
+                ((Form)propertiesEditor).ShowDialog();
+                drawArea.Size = new Size(Convert.ToInt32((double)((pixelsPerMm * (double)drawArea.Document.Width) * drawArea.Zoom)), Convert.ToInt32((double)((pixelsPerMm * (double)drawArea.Document.Height) * drawArea.Zoom)));
                 drawArea.CallSetRulerBitmapNull();
-                editor2.Document.LoadingFromCard = false;
+                propertiesEditor.Document.LoadingFromCard = false;
             }
             drawArea.Document.SetDirtyFlag(true);
         }
