@@ -29,7 +29,7 @@ namespace JalviVan.Controls
 {
     public partial class DocumentSpace : UserControl, IMRUClient
     {
-        #region IMRUClient Members
+        #region Save
 
         private bool SaveDocument()
         {

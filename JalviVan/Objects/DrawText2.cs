@@ -1042,7 +1042,7 @@ namespace JalviVan.Objects
 		
 		
 		#endregion Draw
-        #region explo
+        #region Lock and outline
 		
 		public override void DoLockObject(bool status)
 		{

@@ -845,8 +845,6 @@ namespace JalviVan.Printing
 
     private void CheckPrinterSetting()
     {
-      #region new code
-
       psFinal.Copies = Convert.ToInt16(tbCopies.Text);
 
       PrintEngine.CurrentDocument_Front.DocumentPrinterSettings = psFinal;
@@ -858,8 +856,6 @@ namespace JalviVan.Printing
 
       PrintEngine.CurrentDocument_Front.DocumentPageSettings = pageSettings;
       PrintEngine.CurrentDocument_Back.DocumentPageSettings = pageSettings;
-
-      #endregion
     }
 
     #endregion
