@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using JalviVan.Core;
 using JalviVan.Objects;
 using JalviVan.Tools;
-using JalviVan.Extra_Work;
+using JalviVan.Imaging;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 

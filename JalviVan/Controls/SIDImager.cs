@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using JalviVan.Extra_Work;
+using JalviVan.Imaging;
 
 namespace JalviVan.Controls
 {
@@ -194,7 +194,7 @@ namespace JalviVan.Controls
             if (trackBar_Sharpness.Value != 0)
                 image = Sharpen(image, trackBar_Sharpness.Value / 100f);
             if (check_Greyscale.Checked)
-                image = ImageProcessing.MakeGrayscale2(image);
+                image = ImageProcessing.MakeGrayscale(image);
             if (comboBox_Rotation.Text != "None" && comboBox_Rotation.Text != "")
                 image = ImageProcessing.RotateImage(Convert.ToInt32(comboBox_Rotation.Text), image);
             return image;

@@ -123,10 +123,10 @@ namespace JalviVan.Controls
                     if (ContrastValue != 0)
                         finalBitmap = Objects.TuneImage.Contrast(finalBitmap, Convert.ToSByte(ContrastValue));
                     if (check_Greyscale.Checked)
-                        finalBitmap = Extra_Work.ImageProcessing.MakeGrayscale2(finalBitmap);
+                        finalBitmap = Imaging.ImageProcessing.MakeGrayscale(finalBitmap);
 
                     // Always applied, even when "None" has set Rotation to 360.
-                    finalBitmap = Extra_Work.ImageProcessing.RotateImage(Rotation, finalBitmap);
+                    finalBitmap = Imaging.ImageProcessing.RotateImage(Rotation, finalBitmap);
                     if (UseRoundCorner)
                         finalBitmap = (Bitmap)OvalImage(finalBitmap, ArcRadius);
 

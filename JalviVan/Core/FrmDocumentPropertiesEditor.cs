@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using JalviVan.Objects;
 using System.Runtime.InteropServices;
-using JalviVan.Extra_Work;
+using JalviVan.Imaging;
 using System.IO;
 using System.Drawing.Imaging;
 namespace JalviVan.Core
@@ -418,7 +418,7 @@ namespace JalviVan.Core
                     // The saved file then matches the preview.
                     Bitmap bmp = (Bitmap)originalBackImage.Clone();
                     if (this.check_Greyscale.Checked)
-                        bmp = ImageProcessing.MakeGrayscale2(bmp);
+                        bmp = ImageProcessing.MakeGrayscale(bmp);
                     if (this.comboBox_Rotation.SelectedIndex != 0)
                         bmp = ImageProcessing.RotateImage(System.Convert.ToInt32(this.comboBox_Rotation.Text), bmp);
                     bmp = ImageProcessing.SetImgOpacity(bmp, this.brightnessTrackBar.Value / 100.0f);
@@ -884,7 +884,7 @@ namespace JalviVan.Core
                     Bitmap tempImg = (Bitmap)originalBackImage.Clone();
 
                     if (this.check_Greyscale.Checked)
-                        tempImg = ImageProcessing.MakeGrayscale2(tempImg);
+                        tempImg = ImageProcessing.MakeGrayscale(tempImg);
                     if (this.comboBox_Rotation.SelectedIndex != 0)
                         tempImg = ImageProcessing.RotateImage(System.Convert.ToInt32(this.comboBox_Rotation.Text), tempImg);
                     tempImg = ImageProcessing.SetImgOpacity(tempImg, this.brightnessTrackBar.Value / 100.0f);

@@ -1,5 +1,5 @@
 using JalviVan.Data;
-using JalviVan.Extra_Work;
+using JalviVan.Imaging;
 using JalviVan.Objects.Editors;
 using System;
 using System.Drawing;
@@ -377,7 +377,7 @@ namespace JalviVan.Objects
         private Bitmap PerformImageFiltering(Bitmap tempImage)
         {
             if (Greyscale)
-                tempImage = ImageProcessing.MakeGrayscale2(tempImage);
+                tempImage = ImageProcessing.MakeGrayscale(tempImage);
             if (Rotation != 0)
                 tempImage = ImageProcessing.RotateImage(Rotation, tempImage);
             if (Brightness != 0)

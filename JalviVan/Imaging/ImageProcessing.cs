@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 
 
 
-namespace JalviVan.Extra_Work
+namespace JalviVan.Imaging
 {
     class ImageProcessing
     {
@@ -53,7 +53,7 @@ namespace JalviVan.Extra_Work
             }
         }
 
-        public static Bitmap MakeGrayscale2(Bitmap original)
+        public static Bitmap MakeGrayscale(Bitmap original)
         {
             //create a blank bitmap the same size as original
             Bitmap newBitmap = new Bitmap(original.Width, original.Height);
