@@ -47,7 +47,7 @@ namespace JalviVan.Controls
 		int rotation = 0;
 		private bool greyscale = false;
 		Bitmap _BackImage_Dummy = null;
-		float trabPathnsparency;
+		float transparency;
 		Font _font = new Font("Arial", 12f);
 		private JalviVan.Objects.DrawText2.TextPosition _Position = Objects.DrawText2.TextPosition.BottomCenter;
 
@@ -400,8 +400,8 @@ namespace JalviVan.Controls
 		#region "Public Methods"
 		private void DrawArea_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			// 96 dpi divided by 2.54 cm per inch. It is declared here but not used in this method.
-			double pixelsPerCentiMeter = 3.779527559055118;
+			// 96 dpi divided by 25.4 mm per inch. It is declared here but not used in this method.
+			double pixelsPerMm = 3.779527559055118;
 
 			Bitmap drawSpaceBitmap;
 			ImageProcessing o_ImageProcessing = new ImageProcessing();

@@ -691,7 +691,7 @@ namespace extendedPictureBox.Belratra
         /// Exposes the raw selection in control coordinates. CropSelectionRectangle gives it
         /// relative to Rectangle.
         /// </summary>
-        public Rectangle MyProperty
+        public Rectangle SelectionRectangle
         {
             get
             {
