@@ -84,12 +84,12 @@ namespace JalviVan.Objects
         public event ChangedEventHandler2 OnObjectChanged2;
         private Rectangle rectangle;
         private Image barcode;
-        private BarcodeLib.Barcode b;
+        private BarcodeLib.Barcode linearBarcode;
         private string _columnName;
         private string _ColumnType;
         public int L, T, B;
         BarcodeLib.TYPE type;
-        private Bitmap bit;
+        private Bitmap sampleBitmap;
 
         public delegate void ChangedEventHandler(DrawObject drawObject, int index);
         public delegate void ChangedEventHandler2(DrawObject drawObject);
@@ -105,16 +105,16 @@ namespace JalviVan.Objects
 
         /// <summary>
         /// The BarcodeLib instance is created in both constructors but not in the deserialization
-        /// constructor, so b is null on loaded objects.
+        /// constructor, so linearBarcode is null on loaded objects.
         /// </summary>
         public Draw2DBarcode(int x, int y, int width, int height)
             : base(x, y, width, height)
         {
-            b = new BarcodeLib.Barcode();
+            linearBarcode = new BarcodeLib.Barcode();
         }
-        public Draw2DBarcode() { b = new BarcodeLib.Barcode(); }
+        public Draw2DBarcode() { linearBarcode = new BarcodeLib.Barcode(); }
         #region dessin d'un code barre en GDI+
-        private void DoTask(ref Graphics g)
+        private void PrepareLinearBarcodeLabel(ref Graphics g)
         {
 
 
@@ -134,8 +134,8 @@ namespace JalviVan.Objects
                 this.barcode = null;
 
 
-                b.LabelFont = new Font("Arial", this.FontWidth, FontStyle.Bold);
-                b.LabelColor = this.LabelColor;
+                linearBarcode.LabelFont = new Font("Arial", this.FontWidth, FontStyle.Bold);
+                linearBarcode.LabelColor = this.LabelColor;
 
 
 
@@ -352,14 +352,14 @@ namespace JalviVan.Objects
         }
 
         #region dessin du bar code en Bitmap
-        private void DoActualTask(ref Graphics g)
+        private void DrawSampleEan13(ref Graphics g)
         {
             string sMask = "10100011010011001001001101111010100011011000101010101000010001001001000111010011100101001110101";
             string sNumeroComplet = "012345678905";
             if (this.Rectangle.Width == 0 || this.Rectangle.Height == 0)
                 return;
 
-            bit =new Bitmap(Rectangle.Width,Rectangle.Height);
+            sampleBitmap =new Bitmap(Rectangle.Width,Rectangle.Height);
 
             g.PageUnit = GraphicsUnit.Pixel;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -381,8 +381,8 @@ namespace JalviVan.Objects
 
             Font myFont = new Font("Verdana", 10);
             String sDrawString = sNumeroComplet.Substring(0, 1) + " " + sNumeroComplet.Substring(1, 5) + "  " + sNumeroComplet.Substring(6, 5) + " " + sNumeroComplet.Substring(11, 1);
-            g.DrawString(sDrawString, myFont, Brushes.Black, 36, bit.Height - 22);
-            g.DrawImage(bit ,GetNormalizedRectangle(Rectangle));
+            g.DrawString(sDrawString, myFont, Brushes.Black, 36, sampleBitmap.Height - 22);
+            g.DrawImage(sampleBitmap ,GetNormalizedRectangle(Rectangle));
 
         }
         #endregion
