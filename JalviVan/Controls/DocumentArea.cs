@@ -82,7 +82,7 @@ namespace JalviVan.Controls
         {
             // Only the horizontal position adds the left offset; the vertical one uses the raw Y.
             hRuler1.MousePositionX = point.X + (int)left;
-            hRuler2.MousePositionY = (int)(point.Y);
+            hRuler2.MousePositionY = point.Y;
         
         }
 

@@ -212,7 +212,7 @@ namespace JalviVan.Controls
                 if (this.Direction == RulerDirection.Horizontal)
                     g.FillRectangle(new SolidBrush(borderColor), (int)Math.Round((this.ObjectOutlineLeft) * this.ZoomFactor) + RulerMargin, (int)Math.Round((double)this.Height / 4), (int)Math.Round((this.ObjectOutlineWidth) * this.ZoomFactor), (int)Math.Round((double)this.Height / 2));
                 else
-                    g.FillRectangle(new SolidBrush(borderColor), (int)(this.Width / 4), (int)((this.ObjectOutlineLeft) * this.ZoomFactor) + RulerMargin, (int)(this.Width / 2), (float)((this.ObjectOutlineWidth) * this.ZoomFactor));
+                    g.FillRectangle(new SolidBrush(borderColor), this.Width / 4, (int)((this.ObjectOutlineLeft) * this.ZoomFactor) + RulerMargin, this.Width / 2, (float)((this.ObjectOutlineWidth) * this.ZoomFactor));
             }
         }
         private void DrawControl(PaintEventArgs e)

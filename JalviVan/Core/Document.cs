@@ -2404,7 +2404,7 @@ namespace JalviVan.Core
                 p = selectedObjects[0].GetObjectSize();//will be assignd to the first width and heigth
                 for (int i = 0; i < selectedObjects.Count; i++)
                 {
-                    DrawObject drawobj = (DrawObject)selectedObjects[i];
+                    DrawObject drawobj = selectedObjects[i];
                     if (drawobj.GetObjectSize().Width < p.Width)
 
                         p = drawobj.GetObjectSize();
@@ -2428,7 +2428,7 @@ namespace JalviVan.Core
                 p = selectedObjects[0].GetObjectSize();//will be assignd to the first width and heigth
                 for (int i = 0; i < selectedObjects.Count; i++)
                 {
-                    DrawObject drawobj = (DrawObject)selectedObjects[i];
+                    DrawObject drawobj = selectedObjects[i];
                     if (drawobj.GetObjectSize().Width > p.Width)
 
                         p = drawobj.GetObjectSize();
@@ -2451,7 +2451,7 @@ namespace JalviVan.Core
                 p = selectedObjects[0].GetObjectSize();//will be assignd to the first width and heigth
                 for (int i = 0; i < selectedObjects.Count; i++)
                 {
-                    DrawObject drawobj = (DrawObject)selectedObjects[i];
+                    DrawObject drawobj = selectedObjects[i];
                     if (drawobj.GetObjectSize().Height < p.Height)
 
                         p = drawobj.GetObjectSize();
@@ -2472,7 +2472,7 @@ namespace JalviVan.Core
                 p = selectedObjects[0].GetObjectSize();//will be assignd to the first width and heigth
                 for (int i = 0; i < selectedObjects.Count; i++)
                 {
-                    DrawObject drawobj = (DrawObject)selectedObjects[i];
+                    DrawObject drawobj = selectedObjects[i];
                     if (drawobj.GetObjectSize().Height > p.Height)
 
                         p = drawobj.GetObjectSize();
@@ -2811,7 +2811,7 @@ namespace JalviVan.Core
             nSaved = selectedGraphics.Count;
             for (i = 0; i < nSaved; i++)
             {
-                Items.Insert(0, (DrawObject)selectedGraphics[i]);
+                Items.Insert(0, selectedGraphics[i]);
             }
             return nSaved > 0;
         }
@@ -2843,7 +2843,7 @@ namespace JalviVan.Core
             // [A, C, B, D].
             for (i = nSaved - 1; i >= 0; i--)
             {
-                Items.Insert(Items.Count, (DrawObject)selectedGraphics[i]);
+                Items.Insert(Items.Count, selectedGraphics[i]);
             }
 
             return nSaved > 0;
@@ -3164,7 +3164,7 @@ namespace JalviVan.Core
             try { Transparency = (float)info.GetDouble("Transparency"); }
             catch (Exception)
             { }
-            try { Rotation = (int)info.GetInt32("Rotation"); }
+            try { Rotation = info.GetInt32("Rotation"); }
             catch (Exception)
             { }
             try { BackImagePath = info.GetString("BackImagePath"); }
@@ -3180,7 +3180,7 @@ namespace JalviVan.Core
             // The saved value is read and then overwritten, so a loaded document always has
             // UseFullPrinterPage false. If the key is missing, the catch leaves the initial false,
             // so both paths end the same way.
-            try { UseFullPrinterPage = (bool)info.GetBoolean("UseFullPrinterPage"); UseFullPrinterPage = false; }
+            try { UseFullPrinterPage = info.GetBoolean("UseFullPrinterPage"); UseFullPrinterPage = false; }
             catch (Exception)
             { }
 
@@ -3216,33 +3216,33 @@ namespace JalviVan.Core
 
             // E N C O D I N G//
 
-            try { EncodingBound = (bool)info.GetBoolean("EncodingBound"); }
+            try { EncodingBound = info.GetBoolean("EncodingBound"); }
             catch (Exception)
             { }
-            try { UseTrack1Encoding = (bool)info.GetBoolean("UseTrack1Encoding"); }
+            try { UseTrack1Encoding = info.GetBoolean("UseTrack1Encoding"); }
             catch (Exception)
             { }
-            try { UseTrack2Encoding = (bool)info.GetBoolean("UseTrack2Encoding"); }
+            try { UseTrack2Encoding = info.GetBoolean("UseTrack2Encoding"); }
             catch (Exception)
             { }
-            try { UseTrack3Encoding = (bool)info.GetBoolean("UseTrack3Encoding"); }
+            try { UseTrack3Encoding = info.GetBoolean("UseTrack3Encoding"); }
             catch (Exception)
             { }
 
             // P R I N T  S T A T U S //
-            try { EnablePrintStatus = (bool)info.GetBoolean("EnablePrintStatus"); }
+            try { EnablePrintStatus = info.GetBoolean("EnablePrintStatus"); }
             catch (Exception)
             { }
-            try { DateTimeField_PStatus = (string)info.GetString("DateTimeField_PStatus"); }
+            try { DateTimeField_PStatus = info.GetString("DateTimeField_PStatus"); }
             catch (Exception)
             { }
             try { TextField_PStatus = info.GetString("TextField_PStatus"); }
             catch (Exception)
             { }
-            try { MarkAllStatus = (bool)info.GetBoolean("MarkAllStatus"); }
+            try { MarkAllStatus = info.GetBoolean("MarkAllStatus"); }
             catch (Exception)
             { }
-            try { UnMarkAllStatus = (bool)info.GetBoolean("UnMarkAllStatus"); }
+            try { UnMarkAllStatus = info.GetBoolean("UnMarkAllStatus"); }
             catch (Exception)
             { }
 

@@ -54,7 +54,7 @@ namespace JalviVan.Core
         /// </summary>
         public static MeasureUnit Inch
         {
-            get { return new MeasureUnit("Inch", (float)660); }
+            get { return new MeasureUnit("Inch", 660); }
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace JalviVan.Core
         /// </summary>
         public static MeasureUnit px
         {
-            get { return new MeasureUnit("px", (float)1); }
+            get { return new MeasureUnit("px", 1); }
         }
 
     }

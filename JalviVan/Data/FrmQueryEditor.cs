@@ -618,11 +618,11 @@ namespace JalviVan.Data
                 {
                     // Example: " Order By Surname Asc ". The padding spaces let the clause be
                     // appended straight after the WHERE text.
-                    SortOrder = " Order By " + cmb_SortField.Text.ToString() + " Asc ";
+                    SortOrder = " Order By " + cmb_SortField.Text + " Asc ";
                 }
                 else
                 {
-                    SortOrder = " Order By " + cmb_SortField.Text.ToString() + " Desc ";
+                    SortOrder = " Order By " + cmb_SortField.Text + " Desc ";
                 }
             }
             

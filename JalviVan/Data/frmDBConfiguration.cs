@@ -230,7 +230,7 @@ namespace JalviVan.Data
                
                 // Every Column is typed Text. The field's own type is kept only in
                 // ListSelectedFields.
-                strTC.Type = (ColumnType)System.Enum.Parse(typeof(ColumnType),"Text");
+                strTC.Type = ColumnType.Text;
                 temp.Add(strTC);
                
             }
@@ -640,7 +640,7 @@ namespace JalviVan.Data
                         if (listView_datasource.SelectedItems.Count > 0)
                         {
                             DataSource.DSNType dsnType = (DataSource.DSNType)Enum.Parse(typeof(DataSource.DSNType), listView_datasource.SelectedItems[0].SubItems[2].Text);
-                            if (CanConnect(listView_datasource.SelectedItems[0].SubItems[1].Text, listView_datasource.SelectedItems[0].SubItems[6].Text, listView_datasource.SelectedItems[0].Text.ToString(), dsnType))
+                            if (CanConnect(listView_datasource.SelectedItems[0].SubItems[1].Text, listView_datasource.SelectedItems[0].SubItems[6].Text, listView_datasource.SelectedItems[0].Text, dsnType))
                             {
                                 panel_Datasource.Visible = false;
                                 panel_TablesAndViews.Visible = true;
@@ -664,7 +664,7 @@ namespace JalviVan.Data
                                 listViewtableViews.Items.Clear();
                                 this.Cursor = Cursors.WaitCursor;
 
-                                if (listView_datasource.SelectedItems[0].Text.ToString() != "" &
+                                if (listView_datasource.SelectedItems[0].Text != "" &
                                     listView_datasource.SelectedItems[0].SubItems[2].Text != "NotSupported")
                                 {
 
@@ -716,7 +716,7 @@ namespace JalviVan.Data
                         // If the box was checked, this raises CheckedChanged, whose unchecked
                         // branch clears any key chosen for an earlier table.
                         checkBox_UniqueKey.Checked = false;
-                        tableName = cmbtable.Text.ToString();
+                        tableName = cmbtable.Text;
                         // cmbtable.ValueMember must hold a DSNType name, or Enum.Parse throws.
                         DataSource.GetTableFields(listView_Full, comboBox_FieldList, listView_datasource.SelectedItems[0].SubItems[1].Text, cmbtable.Text.Trim(),
                               (DataSource.DSNType)Enum.Parse(typeof(DataSource.DSNType), cmbtable.ValueMember.ToString()));

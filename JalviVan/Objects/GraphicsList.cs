@@ -62,7 +62,7 @@ namespace JalviVan.Objects
                 // Back to front, with each tracker drawn right after its own object.
                 for (int i = count - 1; i >= 0; i--)
                 {
-                    o = (DrawObject)this[i];
+                    o = this[i];
                     o.Draw(g);
                     if (o.Selected)
                     {

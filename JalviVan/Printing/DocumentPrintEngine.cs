@@ -515,7 +515,7 @@ namespace JalviVan.Printing
                             e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
                         }
                         // Scales drawing by 100/96, about 1.0417, before the cell offset is applied.
-                        e.Graphics.ScaleTransform((float)(100/96f), (100/96f));
+                        e.Graphics.ScaleTransform(100/96f, (100/96f));
 
 
                         // The card size is taken from the editor's document, not from Document, so
@@ -645,7 +645,7 @@ namespace JalviVan.Printing
                         e.Graphics.ScaleTransform(0.72f, 0.72f);
                         e.Graphics.TranslateTransform(e.PageSettings.Margins.Left, e.PageSettings.Margins.Top);
                     }
-                    e.Graphics.ScaleTransform((float)(100 / 96f), (100 / 96f));
+                    e.Graphics.ScaleTransform(100 / 96f, (100 / 96f));
 
                     RectangleF rectSize = new RectangleF(0, 0, (float)((double)Editor.DrawArea.Document.Width * pix), (float)((double)Editor.DrawArea.Document.Height * pix));
                     
@@ -655,7 +655,7 @@ namespace JalviVan.Printing
                     if (Document.BackImage != null)
                     {
                         Bitmap image = (Bitmap)Document.BackImage_Dummy.Clone();
-                        e.Graphics.DrawImage((Image)image,
+                        e.Graphics.DrawImage(image,
                             rectSize);
                     }
 

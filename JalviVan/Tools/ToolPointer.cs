@@ -197,7 +197,7 @@ namespace JalviVan.Tools
                             // cleared in OnMouseUp.
                             if (!this.inObjecResize)
                             {
-                                int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)this.resizedObject));
+                                int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals(this.resizedObject));
                                 drawArea.Document.History.Do(new EditDrawObjectMemento(index, this.resizedObject));
                                 this.inObjecResize = true;
                             }
@@ -219,7 +219,7 @@ namespace JalviVan.Tools
                                 // the mouse is released in Move mode.
                                 if (((deltaX != 0) | (deltaY != 0)) & !this.inMouseMove)
                                 {
-                                    int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
+                                    int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals(selectedObject));
                                     drawArea.Document.History.Do(new EditDrawObjectMemento(index, selectedObject));
                                     this.inMouseMove = true;
                                 }
@@ -243,7 +243,7 @@ namespace JalviVan.Tools
                                 {
                                     if (((deltaX != 0) | (deltaY != 0)) & !this.inMouseMove)
                                     {
-                                        int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals((DrawObject)selectedObject));
+                                        int index = drawArea.Document.Items.FindIndex(drawObjonBegin => drawObjonBegin.Equals(selectedObject));
                                         drawArea.Document.History.Do(new EditDrawObjectMemento(index, selectedObject));
                                     }
                                     drawArea.Document.Items.GetSelectedObject(k).Move(deltaX, deltaY);
@@ -341,12 +341,12 @@ namespace JalviVan.Tools
                 // which becomes 324 pixels. Convert.ToInt32 rounds halves to even.
                 double pixelsPerMm = 3.779527559055118;
                 JalviVan.Core.FrmDocumentPropertiesEditor propertiesEditor = new JalviVan.Core.FrmDocumentPropertiesEditor();
-                ((Form)propertiesEditor).StartPosition = FormStartPosition.CenterScreen;
+                propertiesEditor.StartPosition = FormStartPosition.CenterScreen;
                 propertiesEditor.Document = drawArea.Document;
                 // LoadingFromCard stays true only while the dialog is shown and the area is
                 // resized.
                 propertiesEditor.Document.LoadingFromCard = true;
-                ((Form)propertiesEditor).ShowDialog();
+                propertiesEditor.ShowDialog();
                 drawArea.Size = new Size(Convert.ToInt32((double)((pixelsPerMm * (double)drawArea.Document.Width) * drawArea.Zoom)), Convert.ToInt32((double)((pixelsPerMm * (double)drawArea.Document.Height) * drawArea.Zoom)));
                 drawArea.CallSetRulerBitmapNull();
                 propertiesEditor.Document.LoadingFromCard = false;

@@ -29,13 +29,13 @@ namespace JalviVan.Tools
             newDrawObject.Font = drawArea.Font;
             newDrawObject.Position = drawArea.Position;
             // Location is set from the click point as well as the constructor bounds.
-            newDrawObject.Location = new PointF((float)e.X,(float)e.Y);
+            newDrawObject.Location = new PointF(e.X, e.Y);
             base.AddNewObject(drawArea, newDrawObject);
         }
 
         private void newtext_OnObjectChanged2(DrawObject drawObject)
         {
-            int index = base._DrawArea.Document.Items.FindIndex(draw => draw.Equals((DrawObject)drawObject));
+            int index = base._DrawArea.Document.Items.FindIndex(draw => draw.Equals(drawObject));
             base._DrawArea.Document.History.Do(new EditDrawObjectMemento(index, drawObject));
         }
 

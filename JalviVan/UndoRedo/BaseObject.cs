@@ -225,7 +225,7 @@ namespace JalviVan.UndoRedo
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter BF = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             BF.Serialize(MS, this);
             MS.Position = 0;
-            Object ANewObject = (Object)BF.Deserialize(MS);
+            Object ANewObject = BF.Deserialize(MS);
             MS.Close();
             return ANewObject;
         }

@@ -113,7 +113,7 @@ namespace Jalvivan.UserManagement
             {
                 // The item text serves both for the admin check and as the u_id key for the
                 // delete.
-                if (listView_Users.SelectedItems[0].Text.ToString().Equals("admin"))//If the selected item is admin
+                if (listView_Users.SelectedItems[0].Text.Equals("admin"))//If the selected item is admin
                 {
                     MessageBox.Show("Admin cannot be deleted!", "Delete Record", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 }
@@ -123,7 +123,7 @@ namespace Jalvivan.UserManagement
                     {
                         // The row leaves the list only after the database delete succeeds, so the
                         // list and the table stay in step.
-                        if (DeleteRecordFromDatabase(listView_Users.SelectedItems[0].Text.ToString()))
+                        if (DeleteRecordFromDatabase(listView_Users.SelectedItems[0].Text))
                         {
                             listView_Users.SelectedItems[0].Remove();
                             listSelection = new ArrayList();
