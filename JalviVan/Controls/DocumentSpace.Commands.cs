@@ -898,52 +898,38 @@ namespace JalviVan.Controls
 
         private bool ReadSettingFromRegistery_StatusBar()
         {
-            bool tmp = false;
-
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\View");
-            tmp = Convert.ToBoolean(getKey.GetValue("ShowStatusBar", false));
-
-            return tmp;
+            return Convert.ToBoolean(getKey.GetValue("ShowStatusBar", false));
         }
 
         private bool ReadSettingFromRegistery_Data()
         {
-            bool tmp = false;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\View");
-            tmp = Convert.ToBoolean(getKey.GetValue("ShowData", false));
-            return tmp;
+            return Convert.ToBoolean(getKey.GetValue("ShowData", false));
         }
 
         private bool ReadSettingFromRegistery_Grid()
         {
-            bool tmp = false;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\View");
-            tmp = Convert.ToBoolean(getKey.GetValue("ShowGrid", true));
-            return tmp;
+            return Convert.ToBoolean(getKey.GetValue("ShowGrid", true));
         }
 
         private bool ReadSettingFromRegistery_Ruler()
         {
-            bool tmp = false;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\View");
-            tmp = Convert.ToBoolean(getKey.GetValue("ShowRuler", true));
-            return tmp;
+            return Convert.ToBoolean(getKey.GetValue("ShowRuler", true));
         }
 
         private string ReadSettingFromRegistery_TextFormat_FontName()
         {
-            string tmp;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\ToolbarDefaults");
-            tmp = getKey.GetValue("FontName", "").ToString();
-            return tmp;
+            return getKey.GetValue("FontName", "").ToString();
         }
 
         private string ReadSettingFromRegistery_TextFormat_FontSize()
         {
-            string tmp;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\ToolbarDefaults");
-            tmp = getKey.GetValue("FontSize", "").ToString();
-            return tmp;
+            return getKey.GetValue("FontSize", "").ToString();
         }
 
         private string ReadSettingFromRegistery_TextFormat_AlignJustify()
@@ -957,10 +943,8 @@ namespace JalviVan.Controls
 
         private bool ReadSettingFromRegistery_TextFormat_FontStyle(string styleName)
         {
-            bool tmp;
             RegistryKey getKey = Registry.CurrentUser.CreateSubKey(@"Software\WELLADEX Solutions\RenreRo\Settings\ToolbarDefaults");
-            tmp = Convert.ToBoolean(getKey.GetValue(styleName, false));
-            return tmp;
+            return Convert.ToBoolean(getKey.GetValue(styleName, false));
         }
         #endregion
     }

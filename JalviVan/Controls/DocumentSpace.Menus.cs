@@ -69,8 +69,7 @@ namespace JalviVan.Controls
                 // The query must be built from the field string before the field list is loaded
                 // and the container table is filled. Every later step reads the result of the
                 // previous one.
-                string tstring = DataSource.GetFieldString();
-                DataSource.CreateQuery(tstring);
+                DataSource.CreateQuery(DataSource.GetFieldString());
                 
                 DataSource.LoadFieldList();
                 // The toolbar permissions are set before the list is filled. A failed fill below

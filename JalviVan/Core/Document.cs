@@ -1990,8 +1990,7 @@ namespace JalviVan.Core
         /// </summary>
         public int GetDrawObjectIndex(DrawObject obj)
         {
-            int index = this.Items.FindIndex(delegate(DrawObject draw) { return draw.Equals(obj); });
-            return index;
+            return this.Items.FindIndex(delegate(DrawObject draw) { return draw.Equals(obj); });
         }
 
 

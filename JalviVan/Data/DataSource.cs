@@ -902,8 +902,7 @@ namespace JalviVan.Data
 
         public string GetValue(string column, int row)
         {
-            object value = GetObject(column, row);
-            return ToText(value);
+            return ToText(GetObject(column, row));
         }
 
         private object GetObject(string column, int row)

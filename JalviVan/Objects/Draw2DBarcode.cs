@@ -180,8 +180,7 @@ namespace JalviVan.Objects
                     // repaint with a bad scale shows it again.
                     try
                     {
-                        int val = this.Scale;
-                        Encoder.QRCodeScale = val;
+                        Encoder.QRCodeScale = this.Scale;
                     }
                     catch (Exception)
                     {

@@ -343,8 +343,7 @@ namespace JalviVan.Objects
                     byte[] filebytes = new byte[fs.Length];
                     fs.Read(filebytes, 0, Convert.ToInt32(fs.Length));
                     ImageConverter converter = new ImageConverter();
-                    Image img = (Image)converter.ConvertFrom(filebytes);
-                    return img;
+                    return (Image)converter.ConvertFrom(filebytes);
                 }
                 return null;
             }

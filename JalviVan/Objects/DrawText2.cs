@@ -237,8 +237,7 @@ namespace JalviVan.Objects
 			{
 				// Each field is truncated toward zero, so 10.9 becomes 10 and the size may be up
 				// to one pixel smaller than the measured text.
-				Rectangle _rectangle = new Rectangle((int) rectangleF.X, (int) rectangleF.Y, (int) rectangleF.Width, (int) rectangleF.Height);
-				return _rectangle;
+				return new Rectangle((int) rectangleF.X, (int) rectangleF.Y, (int) rectangleF.Width, (int) rectangleF.Height);
 			}
 		}
 		public SizeF SizeF

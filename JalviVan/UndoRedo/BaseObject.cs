@@ -316,8 +316,7 @@ namespace JalviVan.UndoRedo
         {
             // Leaves the target untouched; only the memento type matters, because Undo and Redo
             // compare it to set the from-document flags.
-            IMemento<Objects.GraphicsList> m = new InsertDocumentMemento();
-            return m;
+            return new InsertDocumentMemento();
         }
     }
 
@@ -334,8 +333,7 @@ namespace JalviVan.UndoRedo
 
         public override IMemento<Objects.GraphicsList> Restore(Objects.GraphicsList target)
         {
-            IMemento<Objects.GraphicsList> m = new RedoInsertDocumentMemento();
-            return m;
+            return new RedoInsertDocumentMemento();
         }
     }
 

@@ -869,8 +869,7 @@ namespace extendedPictureBox.Belratra
         {
             get
             {
-                Rectangle adjusted = new Rectangle(selection.X - Rectangle.X, selection.Y - Rectangle.Y, selection.Width, selection.Height);
-                return  adjusted;
+                return new Rectangle(selection.X - Rectangle.X, selection.Y - Rectangle.Y, selection.Width, selection.Height);
             }
             set
             {
