@@ -442,9 +442,7 @@ namespace JalviVan.Controls
                     // Records whether the pointer is actually over the ruler, independently of
                     // whether the line is drawn.
                     _bInControl = this.ClientRectangle.Contains(new Point(iRealX, iRealY));
-                    // The cast relies on Horizontal being the first member (0) of RulerDirection.
-                    // Reordering that enum would swap which coordinate is tracked.
-                    ChangeMousePosition((int)this.Direction == 0 ? iRealX : iRealY); ;
+                    ChangeMousePosition(this.Direction == RulerDirection.Horizontal ? iRealX : iRealY);
                 }
                 else
                 {
