@@ -50,7 +50,7 @@ namespace JalviVan.Controls
             panel1.Refresh();
         }
 
-        public void ShowHideRuler1(bool status)
+        public void ShowHideRulers(bool status)
         {
             hRuler1.Visible = status;
             hRuler2.Visible = status;

@@ -338,8 +338,8 @@ namespace JalviVan.Controls
             editor.Location = new Point(0, 0);
             editor.Dock = DockStyle.Fill;
             editor.drawArea1.ShowGrid = ShowGrid;
-            editor.ShowHideRuler1(showRulerToolStripMenuItem.Checked);
-            editor.ShowHideRuler1(btnView_Ruler.Checked);
+            editor.ShowHideRulers(showRulerToolStripMenuItem.Checked);
+            editor.ShowHideRulers(btnView_Ruler.Checked);
             editor.drawArea1.Font = drawAreaFont;
             editor.drawArea1.MyTextEvent += new DrawArea.MyDelegate(this.documentSpace1_TextEvent);
             editor.drawArea1.MyTextEvent_SelectedObject += new DrawArea.MyDelegate(this.documentSpace1_SelectObjectEvent);
@@ -354,8 +354,8 @@ namespace JalviVan.Controls
             backEditor.Dock = DockStyle.Fill;
             backEditor.drawArea1.Font = drawAreaFont;
             backEditor.drawArea1.ShowGrid = ShowGrid;
-            backEditor.ShowHideRuler1(showRulerToolStripMenuItem.Checked);
-            backEditor.ShowHideRuler1(btnView_Ruler.Checked);
+            backEditor.ShowHideRulers(showRulerToolStripMenuItem.Checked);
+            backEditor.ShowHideRulers(btnView_Ruler.Checked);
             backEditor.drawArea1.MyTextEvent += new DrawArea.MyDelegate(this.documentSpace1_TextEvent);
             backEditor.drawArea1.MyTextEvent_SelectedObject += new DrawArea.MyDelegate(this.documentSpace1_SelectObjectEvent);
             backEditor.drawArea1.ApplyCardSettings += new DrawArea.MyDelegateTemp(this.DoApplySameCardSettings);
@@ -534,7 +534,7 @@ namespace JalviVan.Controls
                     this.Refresh();
                     if ((documentFileName != ""))
                     {
-                        if(CloseDocument_Temp("Would you like to save the changes before opening new document(Y/N)?", "Open")!=true)
+                        if(CloseDocumentWithPrompt("Would you like to save the changes before opening new document(Y/N)?", "Open")!=true)
                             return;
                     }
                     
@@ -619,7 +619,7 @@ namespace JalviVan.Controls
 
                 if ((documentFileName != ""))
                 {
-                    if (CloseDocument_Temp("Would you like to save the changes before opening new document(Y/N)?", "Open") != true)
+                    if (CloseDocumentWithPrompt("Would you like to save the changes before opening new document(Y/N)?", "Open") != true)
                         return ;
                 }
                 fullCard = JalviVan.IO.DocumentManager.Load(fileName);
@@ -734,7 +734,7 @@ namespace JalviVan.Controls
             return documnetClosed;
         }
 
-        private bool CloseDocument_Temp(string messageToSHow, string caption)
+        private bool CloseDocumentWithPrompt(string messageToSHow, string caption)
         {
             bool documnetClosed = false;
             if (CurrentDocument != null)

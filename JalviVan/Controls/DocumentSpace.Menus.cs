@@ -367,7 +367,7 @@ namespace JalviVan.Controls
         {
             // A false return means the user cancelled the close prompt, so the application keeps
             // running.
-            if(!this.CloseDocument_Temp("Would you like to save the changes before closing (Y/N)? ","Close"))
+            if(!this.CloseDocumentWithPrompt("Would you like to save the changes before closing (Y/N)? ","Close"))
                 return;
             
             Application.Exit();
@@ -694,11 +694,11 @@ namespace JalviVan.Controls
             if (this.CurrentDocument != null)
             {
                 this.WriteSettingsToRegistery("ShowRuler", this.showRulerToolStripMenuItem.Checked,"View");
-                this.editor.ShowHideRuler1(this.showRulerToolStripMenuItem.Checked);
+                this.editor.ShowHideRulers(this.showRulerToolStripMenuItem.Checked);
                 this.WriteSettingsToRegistery("ShowRuler", this.btnView_Ruler.Checked,"View");
-                this.backEditor.ShowHideRuler1(this.btnView_Ruler.Checked);
+                this.backEditor.ShowHideRulers(this.btnView_Ruler.Checked);
                 this.WriteSettingsToRegistery("ShowRuler", this.btnView_Ruler.Checked,"View");
-                this.CurrentEditor.ShowHideRuler1(this.btnView_Ruler.Checked);
+                this.CurrentEditor.ShowHideRulers(this.btnView_Ruler.Checked);
                 this.CurrentEditor.Refresh();
             }
         }

@@ -9,9 +9,9 @@ namespace JalviVan.Controls
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            // The application exits only when CloseDocument_Temp returns true. A false result,
+            // The application exits only when CloseDocumentWithPrompt returns true. A false result,
             // such as the user cancelling the save prompt, leaves the application running.
-            if (!CloseDocument_Temp("Would you like to save the changes before closing (Y/N)? ", "Close")) return;
+            if (!CloseDocumentWithPrompt("Would you like to save the changes before closing (Y/N)? ", "Close")) return;
             System.Windows.Forms.Application.Exit();
         }
 
@@ -130,8 +130,8 @@ namespace JalviVan.Controls
                 // add settings to list
                 WriteSettingsToRegistery("ShowRuler", btnView_Ruler.Checked, "View");
                 // show the ruler on both sides
-                editor.ShowHideRuler1(btnView_Ruler.Checked);
-                backEditor.ShowHideRuler1(btnView_Ruler.Checked);
+                editor.ShowHideRulers(btnView_Ruler.Checked);
+                backEditor.ShowHideRulers(btnView_Ruler.Checked);
                 CurrentEditor.Refresh();
             }
         }

@@ -167,7 +167,7 @@ namespace JalviVan.Controls
         {
             // Raise a logout event
 
-            if (!CloseDocument_Temp("Would you like to save the changes before closing (Y/N)?", "Close"))
+            if (!CloseDocumentWithPrompt("Would you like to save the changes before closing (Y/N)?", "Close"))
                 return;
 
             LogoutEvent();
@@ -751,13 +751,13 @@ namespace JalviVan.Controls
                     }
                     // Clears any conflicting buttons so exactly one per axis stays checked after
                     // the default changes.
-                    ShowHideForJustificationLR();
+                    UncheckOtherAlignmentButtons();
                 }
                 else
                 {
                     // Uses the same 1–9 code as the registry. For example, centre and right gives
                     // 6.
-                    status = GetStatusCode();
+                    status = GetJustificationCode();
                     CurrentDocument.SetTextObjectJustification(status, allowedToDoUndoRedo);
                     CurrentEditor.drawArea1.Invalidate();
                 }
@@ -771,7 +771,7 @@ namespace JalviVan.Controls
         /// 2 for top, and column 0 for left, 1 for middle and 2 for right. Top-middle gives 2*3+1+1
         /// = 8. The fallback is top and right, so the result is always 1–9, never 0.
         /// </summary>
-        private int GetStatusCode()
+        private int GetJustificationCode()
         {
             int status = 0;
             if (btn_txtJustifyBottom.Checked)
@@ -837,7 +837,7 @@ namespace JalviVan.Controls
         /// and top, centre, bottom. If no vertical button is checked, the else branch unchecks top
         /// and centre and leaves bottom as it was.
         /// </summary>
-        private void ShowHideForJustificationLR()
+        private void UncheckOtherAlignmentButtons()
         {
             if (btn_TextALignLeft.Checked)
             {
@@ -913,7 +913,7 @@ namespace JalviVan.Controls
 
         private void btn_TextALignLeft_MouseDown(object sender, MouseEventArgs e)
         {
-            ShowHideForJustificationLR();
+            UncheckOtherAlignmentButtons();
         }
 
         private void cmbFontSize_Enter(object sender, EventArgs e)

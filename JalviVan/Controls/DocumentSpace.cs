@@ -501,10 +501,10 @@ namespace JalviVan.Controls
             {
 
                 // The open document is closed only after the user accepts the new one. If
-                // CloseDocument_Temp returns false, the method stops and the current document
+                // CloseDocumentWithPrompt returns false, the method stops and the current document
                 // stays.
                 if (documentFileName != "")
-                    if (!CloseDocument_Temp("Would you like to save the changes before opening new document (Y/N)?", "new")) return;
+                    if (!CloseDocumentWithPrompt("Would you like to save the changes before opening new document (Y/N)?", "new")) return;
 
                 currentDocument_Front = newDocument_Front;
 
