@@ -122,7 +122,7 @@ namespace JalviVan.Core
 
                 // Transparency is stored from 0 to 1, and the track bar runs from 0 to 100. A
                 // stored 0.35 becomes 35.
-                float b = this.Document.Transparency * 100;
+                float transparencyPercent = this.Document.Transparency * 100;
                 if (this.Document.BackImage != null)
                 {
                     // This keeps a reference to the document's bitmap, not a copy. OK later hands
@@ -153,8 +153,8 @@ namespace JalviVan.Core
                     // The cast truncates and Convert.ToInt32 rounds, and the second assignment
                     // wins. A product such as 28.9999 becomes 29 rather than 28. If either
                     // assignment throws, the catch swallows it and the greyscale box is not set.
-                    this.brightnessTrackBar.Value = (int)b;
-                    this.brightnessTrackBar.Value = System.Convert.ToInt32(b);
+                    this.brightnessTrackBar.Value = (int)transparencyPercent;
+                    this.brightnessTrackBar.Value = System.Convert.ToInt32(transparencyPercent);
                     if (this.Document.Greyscale)
                         this.check_Greyscale.Checked = true;
                     else this.check_Greyscale.Checked = false;

@@ -205,15 +205,15 @@ namespace JalviVan.Data
             List<DataSource.fieledStructure> dbSortableFields = new List<DataSource.fieledStructure>();
             DataSource.fieledStructure tempPK = new DataSource.fieledStructure();
             string ExecuePath = Path.GetDirectoryName(Application.ExecutablePath);
-            Column strTC = new Column();
-            List<Column> temp = new List<Column>();
+            Column column = new Column();
+            List<Column> columns = new List<Column>();
 
             List<DataSource.fieledStructure> temp1 = new List<DataSource.fieledStructure>();
 
             tempPK = new DataSource.fieledStructure();
 
             List<DataSource.fieledStructure> ListSelectedFields = new List<DataSource.fieledStructure>() ;
-            DataSource.fieledStructure listTemp = new DataSource.fieledStructure() ;
+            DataSource.fieledStructure selectedField = new DataSource.fieledStructure() ;
 
 
             DataSource.UseCustomQuery = false;
@@ -221,17 +221,17 @@ namespace JalviVan.Data
 
             foreach (ListViewItem lvi in listView_Selected.Items)
             {
-                listTemp.Name = lvi.Text;
+                selectedField.Name = lvi.Text;
                 // Tag holds the field type; a null Tag throws here.
-                listTemp.type = lvi.Tag.ToString();
-                ListSelectedFields.Add(listTemp);
+                selectedField.type = lvi.Tag.ToString();
+                ListSelectedFields.Add(selectedField);
 
-                strTC.Name = lvi.Text;
+                column.Name = lvi.Text;
                
                 // Every Column is typed Text. The field's own type is kept only in
                 // ListSelectedFields.
-                strTC.Type = ColumnType.Text;
-                temp.Add(strTC);
+                column.Type = ColumnType.Text;
+                columns.Add(column);
                
             }
 
@@ -239,7 +239,7 @@ namespace JalviVan.Data
             // SelectedItems[0] throws when either list has no selection.
             DataSource.TableName = listViewtableViews.SelectedItems[0].Text;
 
-            DataSource.ColumnList = temp;
+            DataSource.ColumnList = columns;
 
             // These values come from the row layout set in LoadDataSoursce: column 2 the type, 4
             // the user id, 5 the password, 1 the connection string.
@@ -272,8 +272,8 @@ namespace JalviVan.Data
                     // Find returns a default value when nothing matches, and a null Name is taken
                     // as "not present". The key field is therefore added once even if the user did
                     // not select it. A match needs both name and type to agree.
-                    DataSource.fieledStructure listTempB = ListSelectedFields.Find(delegate(DataSource.fieledStructure fs){ return (fs.Name == tempPK.Name) & (fs.type ==tempPK.type);});
-                    if (listTempB.Name == null) ListSelectedFields.Add(tempPK);
+                    DataSource.fieledStructure selectedPK = ListSelectedFields.Find(delegate(DataSource.fieledStructure fs){ return (fs.Name == tempPK.Name) & (fs.type ==tempPK.type);});
+                    if (selectedPK.Name == null) ListSelectedFields.Add(tempPK);
                     DataSource.PKFieldExists = true;
                     DataSource.PKFieldName = tempPK.Name;
                     DataSource.PKFieldObj.PKName = tempPK.Name;
