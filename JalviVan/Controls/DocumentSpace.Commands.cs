@@ -83,8 +83,9 @@ namespace JalviVan.Controls
                         dialog.Dispose();
                         return true;
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message, "RenreRo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         mruManager.Remove(dialog.FileName);
                         return false;
                     }

@@ -1056,7 +1056,7 @@ namespace JalviVan.Controls
                 
 
                 // For Excel and CSV the field list is replaced by the fields read from the file,
-                // and those fields are added to the filter combo.
+                // and those fields not yet in the filter combo are added to it.
                 if (DataSource.DataSourseType == DataSource.DSNType.EXCEL | DataSource.DataSourseType == DataSource.DSNType.CSV)
                 {
                     nList = DataSource.GetTableFields_ExcelCSV();
@@ -1064,7 +1064,7 @@ namespace JalviVan.Controls
                     {
                         if (nList[x].type.ToString() != "System.Byte[]")
                         {
-                            _FieldList.Add(nList[x].Name, nList[x].type.ToString());
+                            _FieldList[nList[x].Name] = nList[x].type.ToString();
                         }
                     }
                     tCombo_Filter.ComboBox.DataSource = new BindingSource(_FieldList, null);

@@ -214,10 +214,10 @@ namespace JalviVan.Core
                     tbQuery.Text = this.Document.DataSource.Query;
                 }
 
-                // Index 1 is restored only when the document really uses the full printer page.
-                // Otherwise the dialog falls back to index 0, Custom Size, keeping the stored
-                // size.
-                if (this.Document.ComboIndex == 1)
+                // Index 1 of the eleven-item list is restored only when the document really uses
+                // the full printer page. Otherwise the dialog falls back to index 0, Custom Size,
+                // keeping the stored size.
+                if (this.Document.ComboIndex == 1 && comboBox2.Items.Count == 11)
                 {
                     if (this.Document.UseFullPrinterPage)
                         comboBox2.SelectedIndex = this.Document.ComboIndex;
@@ -298,9 +298,9 @@ namespace JalviVan.Core
             this.Document.BackImagePath = this.tbPath.Text;
 
 
-            // Image settings are written only when a path is present. Otherwise the document keeps
-            // its previous image values.
-            if (this.tbPath.Text != String.Empty)
+            // Image settings are written only when a path is present and an image was loaded.
+            // Otherwise the document keeps its previous image values.
+            if (this.tbPath.Text != String.Empty && originalBackImage != null)
             {
 
                 // A clone is stored so the document does not share the bitmap this dialog keeps
@@ -883,15 +883,21 @@ namespace JalviVan.Core
                 {
                     Bitmap tempImg = (Bitmap)originalBackImage.Clone();
 
+                    // Each step gives a new bitmap, so the one it was made from is disposed.
                     if (this.check_Greyscale.Checked)
-                        tempImg = ImageProcessing.MakeGrayscale(tempImg);
+                        using (Bitmap source = tempImg) tempImg = ImageProcessing.MakeGrayscale(source);
                     if (this.comboBox_Rotation.SelectedIndex != 0)
-                        tempImg = ImageProcessing.RotateImage(System.Convert.ToInt32(this.comboBox_Rotation.Text), tempImg);
-                    tempImg = ImageProcessing.SetImgOpacity(tempImg, this.brightnessTrackBar.Value / 100.0f);
-                    // The old image is detached before the new one replaces it.
+                        using (Bitmap source = tempImg) tempImg = ImageProcessing.RotateImage(System.Convert.ToInt32(this.comboBox_Rotation.Text), source);
+                    using (Bitmap source = tempImg) tempImg = ImageProcessing.SetImgOpacity(source, this.brightnessTrackBar.Value / 100.0f);
+                    // The old images are detached and disposed before the new ones replace them;
+                    // the document's own image is left to it.
                     pictureBox1.Image = null;
+                    if (imgThumb != null)
+                        imgThumb.Dispose();
+                    if (workingImg != null && workingImg != this.Document.BackImage_Dummy)
+                        workingImg.Dispose();
                     // The full-size result goes to workingImg, which OK passes to the document.
-                    workingImg = (Bitmap)tempImg.Clone();
+                    workingImg = tempImg;
                     // The thumbnail is scaled to the picture box's exact size, 123 × 115 from the
                     // designer, whatever the image's aspect.
                     imgThumb = workingImg.GetThumbnailImage(pictureBox1.Width, pictureBox1.Height, myCallback, IntPtr.Zero);

@@ -523,6 +523,9 @@ namespace JalviVan.Data
             // first missing link. Example: "Name = 'A' AND Age > 3 OR City Like '%x%'". No
             // parentheses are added, so SQL evaluates AND before OR.
             string query="";
+            // The values of conditions 2-4 are read afresh only when their condition is built, so
+            // an earlier build's values are cleared first.
+            query2Data = query3Data = query4Data = "";
             query=query+ LoadFirstQuery();
 
             if (combo_Rel1.Enabled)
@@ -1247,13 +1250,14 @@ cmb.Items.Add("Not Null");
         private void LoadCombobox(ComboBox cmb,string dataType)
         {
             // Picks the operator list by field type. DateTime shares the string list, including
-            // Like and Starting With. Byte[] (photo) fields get only Null and Not Null. Any other
-            // type leaves the list as it was.
+            // Like and Starting With, and Boolean the number list, as the builders treat it.
+            // Byte[] (photo) fields get only Null and Not Null. Any other type leaves the list as
+            // it was.
             if(IsString(dataType))
             {
                 LoadComboItems_StringDT(cmb);
             }
-            else if (IsNumber(dataType))
+            else if (IsNumber(dataType) || ISBoolean(dataType))
             {
                 LoadComboItems_Number(cmb);
             }

@@ -444,7 +444,8 @@ namespace JalviVan.Objects
         }
         public override void CallChangedEvent(DrawObject obj, int index)
         {
-            OnObjectChanged(obj, index);
+            if (OnObjectChanged != null)
+                OnObjectChanged(obj, index);
 
 
         }

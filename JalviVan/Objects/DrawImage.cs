@@ -474,12 +474,10 @@ namespace JalviVan.Objects
             }
             return ret;
         }
-        /// <summary>
-        /// This throws NullReferenceException if no handler is attached to OnObjectChanged.
-        /// </summary>
         public override void CallChangedEvent(DrawObject obj, int index)
         {
-            OnObjectChanged(obj, index);
+            if (OnObjectChanged != null)
+                OnObjectChanged(obj, index);
         }
         public override IDrawObjectEditor GetEditor()
         {
@@ -503,9 +501,8 @@ namespace JalviVan.Objects
                     if (KeepImageProportions)
                     {
                         Rectangle rect = GetNormalizedRectangle(Rectangle);
-                        // Only the size of the image is needed here. The clone passed in is not
-                        // disposed after the measurement.
-                        ResizeWithAspectRatio((Image)img.Clone(), rect.Width, rect.Height);
+                        // Only the size of the image is needed here.
+                        ResizeWithAspectRatio(img, rect.Width, rect.Height);
                         // The dest offsets are relative to the box, so the box's top-left is added
                         // to place the image in document coordinates.
                         Rectangle rect1 = new Rectangle(rect.X + destX, rect.Y + destY, destWidth, destHeight);
@@ -526,6 +523,9 @@ namespace JalviVan.Objects
                     if (Border)
                         base.Draw(g);
                 }
+                // A bound or folder image is made anew for this paint; the stored image is kept.
+                if (img != null && img != _image)
+                    img.Dispose();
                 g.Restore(gs);
             }
             catch (Exception)

@@ -196,7 +196,7 @@ namespace JalviVan.Printing
             // Name is concatenated into the path as is, so separators or invalid characters in it
             // make this throw or change the target path.
             System.IO.FileStream Fs = new FileStream(path + "\\" + format.Name + ".bzf",
-                FileMode.OpenOrCreate, FileAccess.Write);
+                FileMode.Create, FileAccess.Write);
             Bf.Serialize(Fs, format);
             Fs.Close();
             Bf = null;

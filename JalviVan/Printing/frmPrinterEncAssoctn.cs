@@ -168,6 +168,8 @@ namespace JalviVan.Printing
             }
             catch (Exception)
             {
+                // btnOK_Click shows the failure and keeps the dialog open.
+                throw;
             }
         }
 
@@ -373,7 +375,7 @@ namespace JalviVan.Printing
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

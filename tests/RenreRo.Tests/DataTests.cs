@@ -311,13 +311,28 @@ namespace RenreRo.Tests
                 Ui.Find<TextBox>(input, "txt_Value1").Text = "O'Brien";
                 Click(input, "btn_Run");
             };
+            // A Boolean field (as an ODBC bit column reads) is offered the number operators.
+            var active = new JalviVan.Data.DataSource.fieledStructure { Name = "active", type = "System.Boolean" };
+            ds.FieldsList.Add(active);
+            string[] booleanOperators = null;
             // Build last_name <> <User Input>, sorted by emp_id descending, save it as "others"
             // and run it with a value that holds a quote.
             Ui.OnNextDialog(editor =>
             {
+                ds.FieldsList.Remove(active);
+                Choose(Ui.Find<ComboBox>(editor, "combo_Param1"), "active");
+                booleanOperators = Ui.Find<ComboBox>(editor, "combo_Operator1").Items.Cast<object>().Select(o => o.ToString()).ToArray();
                 Choose(Ui.Find<ComboBox>(editor, "combo_Param1"), "last_name");
                 Choose(Ui.Find<ComboBox>(editor, "combo_Operator1"), "<>");
                 Ui.Find<ComboBox>(editor, "combo_ParamValue1").Text = "<User Input>";
+                // A second user-input condition, built once (its save cancelled) and then cleared,
+                // asks for nothing any more.
+                Choose(Ui.Find<ComboBox>(editor, "combo_Param2"), "first_name");
+                Choose(Ui.Find<ComboBox>(editor, "combo_Operator2"), "=");
+                Ui.Find<ComboBox>(editor, "combo_ParamValue2").Text = "<User Input>";
+                Ui.OnNextDialog(save => save.Close());
+                Click(editor, "btn_Save");
+                Choose(Ui.Find<ComboBox>(editor, "combo_Param2"), "");
                 Ui.Find<CheckBox>(editor, "checkBox_SortOrder").Checked = true;
                 Choose(Ui.Find<ComboBox>(editor, "cmb_SortField"), "emp_id");
                 Ui.Find<RadioButton>(editor, "radioButton_Descending").Checked = true;
@@ -335,6 +350,8 @@ namespace RenreRo.Tests
             Assert.Equal("others", ds.QuerryList.Single().QueryName);
             Assert.Equal("last_name <> '<User Input>'", ds.QuerryList[0].Query);
             Assert.True(ds.QuerryList[0].UseInputForm);
+            Assert.Equal(new[] { "last_name", null, null }, ds.QuerryList[0].inputArgList);
+            Assert.Equal(new[] { "=", "<>", "<", "<=", ">", ">=", "Null", "Not Null" }, booleanOperators);
 
             // Refresh shows all records again; the saved query, run later, brings its own sort.
             Ribbon("btnRefreshData");

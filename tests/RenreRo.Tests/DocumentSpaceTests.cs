@@ -209,12 +209,22 @@ namespace RenreRo.Tests
             Start();
             NewCard();
             Color before = space.CurrentDocument.BackgroundColor2;
+            // A typed path with no image loaded leaves the card without one.
+            CardProperties(2, false, null, f => Ui.Find<TextBox>(f, "tbPath").Text = png);
+            Ribbon("btnProperties");
+            Assert.Null(space.CurrentDocument.BackImage);
+            // A change of transparency replaces the preview and disposes the one it replaces.
+            Bitmap replaced = null;
             CardProperties(7, true, Color.Red, f =>
             {
                 Ui.FileDialog(png);
                 Ui.Find<Button>(f, "btBrowse").PerformClick();
+                replaced = (Bitmap)f.GetType().GetField("workingImg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Ui.Find<gTrackBar.gTrackBar>(f, "brightnessTrackBar").Value = 50;
             });
             Ribbon("btnProperties");
+            Assert.Throws<ArgumentException>(() => replaced.Width);
+            Assert.Equal(20, space.CurrentDocument.BackImage_Dummy.Width);
             Assert.Equal(Color.Red.ToArgb(), space.CurrentDocument.BackgroundColor2.ToArgb());
             Assert.Equal(82.5M, space.CurrentDocument.Width);
             Assert.Equal(82.5M, Back.Width);
@@ -472,7 +482,15 @@ namespace RenreRo.Tests
             Assert.True(File.Exists(first));
             Assert.Equal("RenreRo " + main.VersionName + "- " + first + " (Front)", main.Text);
             space.CurrentDocument.Items.Add(new DrawText2(10, 10, 100, 30));
+            space.CurrentDocument.Items.Add(new DrawImage(10, 50, 40, 40));
+            space.CurrentDocument.Items.Add(new Draw2DBarcode(60, 50, 40, 40));
             Ribbon("btnSave");
+            // A file that cannot be written is reported.
+            string unwritable = Path.Combine(temp, "missing", "third.sid");
+            Ui.Asked failed = null;
+            Ui.FileDialog(unwritable, () => failed = Ui.Press("OK"));
+            Menu("mSaveAs");
+            Assert.Equal("RenreRo", failed.Caption);
             Ui.FileDialog(second);
             Menu("mSaveAs");
             Ribbon("btnClose");
@@ -481,7 +499,7 @@ namespace RenreRo.Tests
             Ui.FileDialog(first);
             Ribbon("btnOpen");
             Assert.Equal(82.5M, space.CurrentDocument.Width);
-            Assert.Equal(1, space.CurrentDocument.Items.Count);
+            Assert.Equal(3, space.CurrentDocument.Items.Count);
             Assert.EndsWith(first + " (Front)", main.Text);
 
             var recent = ((ToolStripMenuItem)Item("mnuFileMRU")).DropDownItems.Cast<ToolStripItem>().ToList();
@@ -489,7 +507,7 @@ namespace RenreRo.Tests
             Assert.Contains(second, recent.Select(i => i.ToolTipText));
             recent.First(i => i.ToolTipText == second).PerformClick();
             Assert.EndsWith(second + " (Front)", main.Text);
-            Assert.Equal(1, space.CurrentDocument.Items.Count);
+            Assert.Equal(3, space.CurrentDocument.Items.Count);
         }
 
         [Fact]
@@ -524,6 +542,12 @@ namespace RenreRo.Tests
             // The third of the basic edition's three sizes is CR-80 Lip Seal.
             Assert.Equal(48M, space.CurrentDocument.Width);
             Assert.Equal(80M, space.CurrentDocument.Height);
+            // The second size, CR-80 Extended, is shown again when the dialog is opened anew.
+            CardProperties(1, false);
+            Ribbon("btnProperties");
+            Ui.OnNextDialog(f => Ui.Find<Button>(f, "btOk").PerformClick());
+            Ribbon("btnProperties");
+            Assert.Equal(56M, space.CurrentDocument.Width);
             Assert.False(Item("toolStripButton_MagEncoding").Visible);
             Assert.True(Item("toolSwitchMode").Visible);
         }

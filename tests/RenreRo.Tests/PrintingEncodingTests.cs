@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,25 +22,44 @@ namespace RenreRo.Tests
             string customEnc = Path.Combine(Path.GetDirectoryName(typeof(JalviVan.Printing.frmPrinterEncAssoctn).Assembly.Location), "Custom.enc");
             bool hadAssociation = Registry.LocalMachine.OpenSubKey(Association) != null;
             bool hadCustomEnc = File.Exists(customEnc);
+            // Mono keeps the registry as folders: a file in place of the association's folder makes its write fail.
+            string associationFolder = Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") ?? "/etc/mono/registry",
+                "LocalMachine", Association.ToLowerInvariant().Replace('\\', '/'));
             string[] pdfs = new string[0];
+            Ui.Asked encFailed = null, associationFailed = null;
             using (var card = new PrintingCard(2))
             {
                 try
                 {
+                    Action<Form> setUp = setup =>
+                    {
+                        Ui.Find<TextBox>(setup, "txt_Track1StartString").Text = "%";
+                        Ui.Find<TextBox>(setup, "txt_Track1EndString").Text = "?";
+                        if (Directory.Exists(customEnc))
+                            encFailed = Ui.Press("OK");
+                        Ui.Find<Button>(setup, "btn_OK").PerformClick();
+                    };
                     Ui.OnNextDialog(f =>
                     {
                         Ui.Find<ComboBox>(f, "cbPrinters").Text = "PDF";
                         Ui.Find<ListBox>(f, "listBox_Encoders").SelectedIndex = 8;
-                        Ui.OnNextDialog(setup =>
-                        {
-                            Ui.Find<TextBox>(setup, "txt_Track1StartString").Text = "%";
-                            Ui.Find<TextBox>(setup, "txt_Track1EndString").Text = "?";
-                            Ui.Find<Button>(setup, "btn_OK").PerformClick();
-                        });
+                        // Failed writes of Custom.enc (a folder of that name here) and of the
+                        // association are reported, and the dialog stays open.
+                        Directory.CreateDirectory(customEnc);
+                        Ui.OnNextDialog(setUp);
                         Ui.Find<Button>(f, "btn_Setup").PerformClick();
+                        Directory.Delete(customEnc);
+                        Ui.OnNextDialog(setUp);
+                        Ui.Find<Button>(f, "btn_Setup").PerformClick();
+                        File.WriteAllText(associationFolder, "");
+                        associationFailed = Ui.Press("OK");
+                        Ui.Find<Button>(f, "btnOK").PerformClick();
+                        File.Delete(associationFolder);
                         Ui.Find<Button>(f, "btnOK").PerformClick();
                     });
                     card.Click("mPrinterEncoderSetup");
+                    Assert.Equal("Error", encFailed.Caption);
+                    Assert.Equal("Error", associationFailed.Caption);
                     Assert.Equal("6", Registry.LocalMachine.OpenSubKey(Association).GetValue("MagStripe"));
 
                     Ui.OnNextDialog(f =>

@@ -50,11 +50,15 @@ namespace RenreRo.Tests
             dialog.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
         }
 
-        /// <summary>Answers the next open/save file dialog (Mono's own dialog form) with this file.</summary>
-        public static Asked FileDialog(string file)
+        /// <summary>
+        /// Answers the next open/save file dialog (Mono's own dialog form) with this file; opened, if
+        /// given, runs once the dialog is up (e.g. to answer the dialog that follows it).
+        /// </summary>
+        public static Asked FileDialog(string file, Action opened = null)
         {
             return OnNextDialog(f =>
             {
+                opened?.Invoke();
                 var dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
                 ((ComboBox)field("fileNameComboBox")).Text = file;
