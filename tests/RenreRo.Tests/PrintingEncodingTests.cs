@@ -85,6 +85,10 @@ namespace RenreRo.Tests
                 finally
                 {
                     PrintingCard.Delete(pdfs);
+                    if (File.Exists(associationFolder))
+                        File.Delete(associationFolder);
+                    if (Directory.Exists(customEnc))
+                        Directory.Delete(customEnc);
                     if (!hadAssociation)
                         Registry.LocalMachine.DeleteSubKeyTree(Association, false);
                     if (!hadCustomEnc)
